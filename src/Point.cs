@@ -1,0 +1,72 @@
+using UnityEngine;
+
+/// <summary>
+/// Draws a line with the mouse by placing LinePre dots spaced PointWith apart between the points
+/// sampled each frame.
+/// </summary>
+public class Point : MonoBehaviour
+{
+	
+	public GameObject LinePre;
+	public Transform LineParent;
+	
+	private Vector3 StartPos;
+	private Vector3 NextPos;		
+	private Vector3 CreatePos;		
+	
+	private Vector3 lineDir;
+	private float Ditance;
+	private float scale;
+	private float PointWith;
+	
+	// Use this for initialization
+	void Start ()
+	{
+		PointWith = 0.08f;		
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		if(Input.GetKeyDown(KeyCode.Mouse0))
+		{
+			StartPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);  
+			StartPos.z = 0;
+			Instantiate(LineParent,Input.mousePosition,Quaternion.identity);
+		}
+		if(Input.GetKey(KeyCode.Mouse0))
+		{ 	
+			NextPos = Camera.main.ScreenToWorldPoint(Input.mousePosition); 
+			NextPos.z = 0;
+			if(NextPos != StartPos)
+			{
+				lineDir = (NextPos - StartPos).normalized;
+				Ditance = Vector3.Distance(NextPos,StartPos);
+				// The number of dots in this segment; for example a distance of 0.4 gives a scale
+				// of 5.
+				scale = Ditance/PointWith;		
+				Vector3 FirstPos = StartPos + lineDir*PointWith/2;
+				Vector3 EndPos = StartPos + lineDir*((scale-1)*PointWith + PointWith/2); 
+				
+				for(int i = 0;i < scale;i++)
+				{
+					// When scale is 1 this divides by zero.
+					CreatePos = Vector3.Lerp(FirstPos,EndPos,i/(scale-1));
+					GameObject Cereat = Instantiate(LinePre,CreatePos,Quaternion.identity) as GameObject;
+					Transform ParentPos = GameObject.FindGameObjectWithTag("Obj").transform;
+					Cereat.transform.parent = ParentPos; 
+				}
+				// Moving the start point forward keeps each frame's segment joined to the one
+				// before.
+				StartPos = NextPos;
+			}
+		}
+		if(Input.GetKeyUp(KeyCode.Mouse0))
+		{ 
+			// Every dot is parented to the "Obj" object, so destroying it after 0.2 s clears the
+			// whole line.
+			GameObject obj = GameObject.FindGameObjectWithTag("Obj");
+			Destroy(obj,0.2f);
+		}
+	}
+}

@@ -1,0 +1,233 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Handles taps on the three power-up buttons; the GameObject's own name ("power", "meat" or
+/// "bomb") selects which branch runs.
+/// </summary>
+public class click_item_main : MonoBehaviour
+{
+
+    /// <summary>
+    /// Shared counter of enemies cleared by one bomb; it is reset to 0 after the score is updated,
+    /// so it only holds a value during a single tap.
+    /// </summary>
+    public static int numZomVisible;
+    public GameObject pre;
+    private GameObject configgg;
+    private GameObject die;
+    public bool pauseGame;
+    public bool pauseGame_power;
+    private GameObject click_bom;
+    private GameObject laser;
+    private GameObject click_meat;
+
+    void Start()
+    {
+        click_bom = GameObject.Find("click_bom");
+        laser = GameObject.Find("laser");
+        click_meat = GameObject.Find("click_meat");
+        configgg = GameObject.Find("config");
+        die = GameObject.Find("die");
+    }
+
+    void Update()
+    {
+
+    }
+
+    IEnumerator disable_bomb(GameObject abc)
+    {
+        yield return new WaitForSeconds(1f);
+        Destroy(abc);
+    }
+
+    void OnMouseDown()
+    {
+
+        if (name == "power")
+        {
+
+            // The count is decremented before it is checked, so a tap with none left drives it
+            // below zero and the effect branch is skipped.
+            show_power.index_power--;
+            if (show_power.index_power >= 0)
+            {
+                transform.FindChild("pow").transform.localScale = new Vector2(1.1f, 1.1f);
+
+                if (mute_music.clickSounds == false)
+                {
+                    laser.GetComponent<AudioSource>().Play();
+                }
+                else
+                {
+                    laser.GetComponent<AudioSource>().Pause();
+                }
+                if (pauseGame_power == false)
+                {
+                    // The laser is turned off again by disable_power one second later, unless the
+                    // game is paused.
+                    Invoke("disable_power", 1);
+                }
+                else
+                {
+                    transform.FindChild("box_power").transform.localScale = new Vector2(1, 1);
+                }
+            }
+
+            // When the last charge is used, the button stops taking taps and fades to half alpha.
+            if (show_power.index_power == 0)
+            {
+                GetComponent<Collider2D>().enabled = false;
+                iTween.FadeTo(gameObject, 0.5f, 0.1f);
+            }
+
+            transform.FindChild("it22").GetComponent<show_power>().check();
+        }
+
+        if (name == "meat")
+        {
+
+            show_meat.index_meat--;
+            if (show_meat.index_meat >= 0)
+            {
+                if (mute_music.clickSounds == false)
+                {
+                    click_meat.GetComponent<AudioSource>().Play();
+                }
+                else
+                {
+                    click_meat.GetComponent<AudioSource>().Pause();
+                }
+
+                GameObject fef = GameObject.Find("box_meat");
+                // Enabling the bait's collider lets item_meat's trigger catch enemies;
+                // disable_meat turns it off again after three seconds.
+                fef.GetComponent<Collider2D>().enabled = true;
+
+                if (pauseGame == false)
+                {
+                    Invoke("disable_meat", 3);
+                }
+                else
+                {
+                    transform.FindChild("box_meat").transform.localScale = new Vector2(1, 1);
+                }
+            }
+
+            if (show_meat.index_meat == 0)
+            {
+                GetComponent<Collider2D>().enabled = false;
+                iTween.FadeTo(gameObject, 0.5f, 0.1f);
+            }
+
+            transform.FindChild("it11").GetComponent<show_meat>().check();
+        }
+
+        if (name == "bomb")
+        {
+
+            show_bomb.index_bomb--;
+            if (show_bomb.index_bomb >= 0)
+            {
+                GameObject effectt = Instantiate(pre, Vector3.zero, Quaternion.identity) as GameObject;
+                Destroy(effectt, 1f);
+                // Only enemies whose sprite is currently rendered are destroyed, so off-screen
+                // enemies survive the bomb.
+                GameObject[] abc = GameObject.FindGameObjectsWithTag("enemy");
+
+                foreach (GameObject item in abc)
+                {
+                    if (item.GetComponent<SpriteRenderer>().isVisible == true)
+                    {
+                        numZomVisible++;
+                        Destroy(item.gameObject);
+                    }
+                }
+                // check_click_zom.xyz counts every enemy cleared so far; the checks below compare
+                // that running total against config thresholds.
+                check_click_zom.xyz = check_click_zom.xyz + numZomVisible;
+
+                // An exact match is required, so a bomb that steps the total past the threshold
+                // does not end the warning.
+                if (check_click_zom.xyz == config.arr_index_luot_di[config.index_warning_next])
+                {
+                    configgg.GetComponent<config>().start_warning = false;
+                    configgg.GetComponent<config>().invoke_final = false;
+                    check_final.checkFinal = true;
+                }
+
+                if (check_click_zom.xyz == config.numZom_scene)
+                {
+                    die.GetComponent<die>().check_show_failed();
+                }
+
+                if (numZomVisible > 0)
+                {
+                    // The death sound is delayed 0.75 s to follow the explosion effect, and plays
+                    // only if something was hit.
+                    Invoke("sounds_die", 0.75f);
+                }
+
+                if (show_bomb.index_bomb >= 0)
+                {
+                    if (mute_music.clickSounds == false)
+                    {
+                        click_bom.GetComponent<AudioSource>().Play();
+                    }
+                    else
+                    {
+                        click_bom.GetComponent<AudioSource>().Pause();
+                    }
+                }
+
+                // Each enemy cleared by a bomb is worth 3 points; for example, 4 visible enemies
+                // add 12.
+                show_score.score = show_score.score + numZomVisible * 3;
+                GameObject.Find("score").GetComponent<show_score>().check();
+                GameObject.Find("go_score").GetComponent<show_score>().check();
+                numZomVisible = 0;
+            }
+
+            if (show_bomb.index_bomb == 0)
+            {
+                GetComponent<Collider2D>().enabled = false;
+                iTween.FadeTo(gameObject, 0.5f, 0.1f);
+            }
+
+            transform.FindChild("it33").GetComponent<show_bomb>().check();
+        }
+    }
+
+    void disable_power()
+    {
+        transform.FindChild("pow").transform.localScale = new Vector2(0.01f, 0.01f);
+        if (laser.GetComponent<AudioSource>().isPlaying == true)
+        {
+            laser.GetComponent<AudioSource>().Pause();
+        }
+
+        if (show_power.index_power > 0)
+        {
+            iTween.FadeTo(gameObject, 1, 0.1f);
+        }
+        else if (show_power.index_power == 0)
+        {
+            iTween.FadeTo(gameObject, 0.5f, 0.1f);
+        }
+    }
+    void disable_meat()
+    {
+        transform.FindChild("box_meat").GetComponent<Collider2D>().enabled = false;
+        iTween.FadeTo(gameObject, 1, 0.1f);
+    }
+
+    void sounds_die()
+    {
+        // Range(1, 7) yields 1 to 6, so scene objects zombie_die_1 through zombie_die_6 must
+        // exist.
+        int rand = UnityEngine.Random.Range(1, 7);
+        GameObject effect = GameObject.Find("zombie_die_" + rand);
+        effect.GetComponent<AudioSource>().Play();
+    }
+}

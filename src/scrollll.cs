@@ -1,0 +1,53 @@
+using UnityEngine;
+
+/// <summary>
+/// Moves the "leuleu" marker along the "scroll_width" bar in proportion to numZom_scroll /
+/// numZom_start.
+/// </summary>
+public class scrollll : MonoBehaviour
+{
+
+    public int numScroll;
+    private GameObject configg;
+    private GameObject scroll_width;
+
+   
+
+    void Start()
+    {
+        configg = GameObject.Find("config");
+
+        scroll_width = GameObject.Find("scroll_width");
+    }
+
+
+    void Update()
+    {
+        
+    }
+
+
+    public void checkScroll()
+    {
+        numScroll = configg.GetComponent<config>().numZom_scroll;
+
+        // The ratio is clamped to 0..1; for example, 5 of 20 puts the marker a quarter of the way
+        // along the sprite's width.
+        float  abc = (float)numScroll / (float)config.numZom_start;
+
+        if (abc < 0)
+        {
+            abc = 0;
+        }
+
+        if(abc > 1)
+        {
+            abc = 1;
+        }
+        
+        GameObject tf = GameObject.Find("leuleu");
+        tf.transform.localPosition = new Vector2(scroll_width.GetComponent<SpriteRenderer>().sprite.bounds.size.x * abc, 0);
+               
+    }
+   
+}
