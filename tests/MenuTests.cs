@@ -1,0 +1,16 @@
+using UnityEngine;
+using Xunit;
+
+public class MenuTests
+{
+	[Fact]
+	public void Save_file_is_made_with_defaults_and_loaded ()
+	{
+		using (Play g = new Play ("menu")) {
+			Runtime.Frame ();
+			Assert.Contains ("<point>50</point>", g.SaveFile);
+			Assert.Equal (1, write_Load.step);
+			Assert.Equal (50, pointt.filePoint);
+		}
+	}
+}
