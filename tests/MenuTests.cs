@@ -14,3 +14,16 @@ public class MenuTests
 		}
 	}
 }
+
+public class SceneTests
+{
+	[Theory]
+	[InlineData ("menu")]
+	[InlineData ("select_lv")]
+	[InlineData ("main")]
+	[InlineData ("test")]
+	public void Each_scene_plays_30_seconds_without_a_script_error (string scene)
+	{
+		using (Play g = new Play (scene)) Runtime.Play (30);
+	}
+}

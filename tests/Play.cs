@@ -26,8 +26,7 @@ public class Play : IDisposable
 			f.Key.SetValue (null, f.Value is Array ? ((Array)f.Value).Clone () : f.Value);
 		Directory.CreateDirectory (Save);
 		Application.persistentDataPath = Save;
-		Scenes.Register ();
-		Runtime.Start (scene);
+		Scenes.Start (scene);
 	}
 
 	public string SaveFile { get { return File.ReadAllText (Path.Combine (Save, "save_info.xml")); } }

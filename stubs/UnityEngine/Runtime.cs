@@ -18,11 +18,15 @@ namespace UnityEngine
 		public static int Errors;
 		public static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action> ();
 
+		// Every object in the scene, active or not, parents before children.
+		public static IEnumerable<GameObject> Objects { get { return objects.ToList (); } }
+
 		internal static float time;
 		internal static List<GameObject> objects = new List<GameObject> ();
 		internal static List<KeyValuePair<float, Object>> destroys = new List<KeyValuePair<float, Object>> ();
 		internal static List<Call> invokes = new List<Call> (), routines = new List<Call> ();
 		internal static string pendingLevel;
+		static bool building;
 		static HashSet<Tuple<Collider2D, Collider2D>> touching = new HashSet<Tuple<Collider2D, Collider2D>> ();
 		static Dictionary<string, string> labels = new Dictionary<string, string> (), shownLabels = new Dictionary<string, string> ();
 		static Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo> ();
@@ -101,7 +105,12 @@ namespace UnityEngine
 				if (go.transform.parent == null && !go.kept) DestroyNow (go);
 			Application.loadedLevelName = scene;
 			int first = objects.Count;
-			Scenes[scene] ();
+			building = true;
+			try {
+				Scenes[scene] ();
+			} finally {
+				building = false;
+			}
 			foreach (GameObject go in objects.Skip (first).ToList ())
 				if (go.transform.parent == null) AwakeAll (go);
 		}
@@ -114,7 +123,7 @@ namespace UnityEngine
 
 		internal static void AwakeAll (GameObject go)
 		{
-			if (!go.inScene || !go.activeInHierarchy) return;
+			if (building || !go.inScene || !go.activeInHierarchy) return;
 			foreach (MonoBehaviour b in go.components.OfType<MonoBehaviour> ().ToList ())
 				if (!b.awoken) { b.awoken = true; Send (b, "Awake"); }
 			foreach (Transform child in go.transform) AwakeAll (child.gameObject);
