@@ -15,14 +15,16 @@ public static class Scenes
 	}
 
 	// The game loads its save in the menu; a start at another scene loads it first, as a run of
-	// the game that began at the menu would have.
+	// the game that began at the menu would have. Returns once the scene's scripts have started.
 	public static void Start (string scene)
 	{
 		Register ();
 		Runtime.Start (scene == "menu" ? scene : "boot");
-		if (scene == "menu") return;
-		Runtime.Frame ();
-		Application.LoadLevel (scene);
+		if (scene != "menu") {
+			Runtime.Frame ();
+			Application.LoadLevel (scene);
+			Runtime.Frame ();
+		}
 		Runtime.Frame ();
 	}
 

@@ -392,6 +392,22 @@ public class check_click_zom : MonoBehaviour {
 
 			if(xyz == config.numZom_scene)
 			{	
+				show_end_level();
+			}
+			GameObject.Find("score").GetComponent<show_score>().check();
+			GameObject.Find("go_score").GetComponent<show_score>().check();
+			GameObject.Find("score_complete").GetComponent<show_score>().check();
+			// Runs on every kill, after the end-of-level check.
+			abc.GetComponent<enemyMovement>().checkRun = true;
+	}
+
+	/// <summary>
+	/// Ends the level once every zombie is gone: the failed panel under config's score, else the
+	/// stars, the save and the complete panel. die calls it too, for the zombies that did not fall
+	/// to the blade.
+	/// </summary>
+	public void show_end_level()
+	{
 				GameObject mainscript = GameObject.Find("MainScripts");
 				Destroy(mainscript);
 				GameObject maincamera = GameObject.Find("Main Camera");
@@ -449,12 +465,6 @@ public class check_click_zom : MonoBehaviour {
 				}
 				configg.GetComponent<config>().disable_end_game();
 			
-			}
-			GameObject.Find("score").GetComponent<show_score>().check();
-			GameObject.Find("go_score").GetComponent<show_score>().check();
-			GameObject.Find("score_complete").GetComponent<show_score>().check();
-			// Runs on every kill, after the end-of-level check.
-			abc.GetComponent<enemyMovement>().checkRun = true;
 	}
 
 	void sounds_bgm_off(){	

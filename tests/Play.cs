@@ -12,6 +12,7 @@ using Xunit;
 public class Play : IDisposable
 {
 	static Dictionary<FieldInfo, object> first;
+	public readonly StringWriter Printed = new StringWriter ();
 	public readonly string Save = Path.Combine (Path.GetTempPath (), "play-" + Guid.NewGuid ().ToString ("N"));
 
 	public Play (string scene)
@@ -24,16 +25,47 @@ public class Play : IDisposable
 		}
 		foreach (KeyValuePair<FieldInfo, object> f in first)
 			f.Key.SetValue (null, f.Value is Array ? ((Array)f.Value).Clone () : f.Value);
+		Runtime.Out = Printed;
 		Directory.CreateDirectory (Save);
 		Application.persistentDataPath = Save;
 		Scenes.Start (scene);
+	}
+
+	public static GameObject Find (string name) { return GameObject.Find (name); }
+
+	public void Tap (string name)
+	{
+		Input.Point (Find (name).transform.position);
+		Input.Hold (true);
+		Runtime.Frame ();
+		Input.Hold (false);
+		Runtime.Frame ();
+	}
+
+	// Presses on each zombie in view that no human stands close to, one press a zombie, until
+	// done or the seconds are up. The first press of a level only counts, as for a player.
+	public void Slash (Func<bool> done, float seconds)
+	{
+		for (float end = Time.time + seconds; Time.time < end && !done ();) {
+			GameObject target = Array.Find (GameObject.FindGameObjectsWithTag ("enemy"), z => z.GetComponent<Collider2D> ().enabled
+				&& z.transform.position.x > -7 && z.transform.position.x < 8.3f && z.transform.localScale.x != 0
+				&& !Array.Exists (GameObject.FindGameObjectsWithTag ("man"), m => Math.Abs (m.transform.position.x - z.transform.position.x) < 1.2f
+					&& Math.Abs (m.transform.position.y - z.transform.position.y) < 1.2f));
+			if (target == null) { Runtime.Frame (); continue; }
+			Input.Point (target.transform.position);
+			Input.Hold (true);
+			Runtime.Play (0.06f);
+			Input.Hold (false);
+			Runtime.Frame ();
+		}
 	}
 
 	public string SaveFile { get { return File.ReadAllText (Path.Combine (Save, "save_info.xml")); } }
 
 	public void Dispose ()
 	{
-		Assert.Equal (0, Runtime.Errors);
+		Runtime.Out = Console.Out;
+		Assert.True (Runtime.Errors == 0, Printed.ToString ());
 		Directory.Delete (Save, true);
 	}
 }

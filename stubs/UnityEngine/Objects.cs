@@ -46,7 +46,8 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		public string tag = "Untagged";
-		internal bool activeSelf = true, inScene, kept;
+		internal bool inScene, kept;
+		public bool activeSelf { get; private set; } = true;
 		internal List<Component> components = new List<Component> ();
 		public Transform transform { get; private set; }
 		public GameObject gameObject { get { return this; } }

@@ -1,0 +1,58 @@
+using UnityEngine;
+using Xunit;
+
+public class OwnClassTests
+{
+	static bool Ended () { return Play.Find ("bg_complete").transform.position.y < 1 || Play.Find ("bg_failed").transform.position.y < 1; }
+
+	[Fact]
+	public void Tutorial_card_holds_level_1_until_tapped_then_it_spawns_and_slashes ()
+	{
+		using (Play g = new Play ("main")) {
+			Runtime.Play (10);
+			Assert.Empty (GameObject.FindGameObjectsWithTag ("enemy"));
+			g.Tap ("kill_zombie_normal");
+			Assert.Null (Play.Find ("kill_zombie_normal"));
+			Assert.True (Play.Find ("fruit_open").activeSelf && Play.Find ("Main Camera").GetComponent<DrawLine> ().enabled);
+			g.Slash (() => check_click_zom.xyz == 1, 20);
+			Assert.Equal (3, show_score.score);
+		}
+	}
+
+	[Fact]
+	public void A_zombie_let_through_costs_a_star_and_still_counts_as_gone ()
+	{
+		using (Play g = new Play ("main")) {
+			g.Tap ("kill_zombie_normal");
+			while (die.numDie == 0) Runtime.Frame ();
+			Assert.Equal (1, check_click_zom.xyz);
+			g.Slash (Ended, 400);
+			Runtime.Play (8);
+			Assert.Equal (2, Play.Find ("show_starrrr").GetComponent<test_star> ().indexxxxx);
+			Assert.Contains ("<star>2,", g.SaveFile);
+		}
+	}
+
+	[Fact]
+	public void A_level_whose_last_zombie_falls_to_a_bomb_ends ()
+	{
+		using (Play g = new Play ("main")) {
+			show_bomb.index_bomb = 3;
+			g.Tap ("kill_zombie_normal");
+			config.numZom_scene = 1;
+			while (!System.Array.Exists (GameObject.FindGameObjectsWithTag ("enemy"), z => z.GetComponent<SpriteRenderer> ().isVisible)) Runtime.Frame ();
+			g.Tap ("bomb");
+			Runtime.Play (2);
+			Assert.Equal (-0.5f, Play.Find ("bg_failed").transform.position.y, 2);
+		}
+	}
+
+	[Fact]
+	public void The_test_scene_shows_JS1s_message ()
+	{
+		using (Play g = new Play ("test")) {
+			Runtime.Frame ();
+			Assert.Contains ("label: Hello from JS1", g.Printed.ToString ());
+		}
+	}
+}
