@@ -3,9 +3,9 @@ using System.Collections;
 
 public class config : MonoBehaviour {
 
-	public static int[] arr_index_zom_moi_lan_warning = new int[5];
+	public static int[] arr_index_zom_moi_lan_warning = new int[6];
 
-	public static int[] arr_index_luot_di = new int[5];
+	public static int[] arr_index_luot_di = new int[6];
 
 	public static int index_warning_next = 0;
 
@@ -345,8 +345,9 @@ public class config : MonoBehaviour {
 	
 
 	/// <summary>
-	/// arr_index_luot_di and arr_index_zom_moi_lan_warning hold five slots, so numTurn must stay
-	/// between 1 and 5. A value of 0 would divide by zero on the first division.
+	/// arr_index_luot_di and arr_index_zom_moi_lan_warning hold five waves and one empty slot,
+	/// which is read once index_warning_next has moved past the last wave. numTurn must stay
+	/// between 1 and 5; a value of 0 would divide by zero on the first division.
 	/// </summary>
 	private void fix_total_num_final(){
 		num_trung_gian = numZom_start;
@@ -359,9 +360,9 @@ public class config : MonoBehaviour {
 			num_trung_gian -= arr_index_zom_moi_lan_warning[i];
 		}
 
-		// The last wave also takes the remainder numZom_start % numTurn, so it can be larger than
-		// the others. With 43 and one turn it is 21/1 + 0 = 21.
-		arr_index_luot_di[numTurn-1] = num_trung_gian/numTurn + numZom_start % numTurn;
+		// The last wave also takes what is left of num_trung_gian, so the last threshold below is
+		// numZom_start. With 43 and one turn it is 21 - 0 = 21.
+		arr_index_luot_di[numTurn-1] = num_trung_gian - (numTurn-1)*(num_trung_gian/numTurn);
 		for(int j = 0; j < numTurn -1; j++){
 			arr_index_luot_di[j] = num_trung_gian/numTurn;
 		}

@@ -21,18 +21,12 @@ public class remote_lv : MonoBehaviour {
 	}
 
 	void loadd(){
-		// Opens the page holding the current step, e.g. step 45 gives 45/20 = 2, so "lv_3" is
-		// shown.
-		x = write_Load.step / 20;
-		currentPage = x;
-
-		// currentPage and the page shown differ by one here, so the first next tap can land on the
-		// same page.
-		if (currentPage == 0) {
-			currentPage = 1;
-		}
+		// Opens the page holding the current step, e.g. step 45 gives 44/20 = 2, so "lv_3" is
+		// shown and currentPage is 3; step 20 stays on "lv_1".
+		x = (write_Load.step - 1) / 20;
 
 		x = x + 1;
+		currentPage = x;
 
 		GameObject go_le = GameObject.Find ("level");
 		foreach (Transform ch in go_le.transform) {

@@ -421,8 +421,8 @@ public class touch : MonoBehaviour {
 	}
 	void sounds_bgm_off()
 	{
-		// Uses config's index directly, not the modulo 6 applied in sounds_bgm.
-		int index_scene_config=configg.GetComponent<config>().index_scene_config;
+		// Six background tracks are used in turn, as in sounds_bgm.
+		int index_scene_config=configg.GetComponent<config>().index_scene_config%6;
 		GameObject vvv=GameObject.Find("Music_bg").transform.FindChild("bgm_"+index_scene_config).gameObject;
 		vvv.GetComponent<AudioSource>().enabled=false;
 	}

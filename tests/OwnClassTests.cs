@@ -3,8 +3,6 @@ using Xunit;
 
 public class OwnClassTests
 {
-	static bool Ended () { return Play.Find ("bg_complete").transform.position.y < 1 || Play.Find ("bg_failed").transform.position.y < 1; }
-
 	[Fact]
 	public void Tutorial_card_holds_level_1_until_tapped_then_it_spawns_and_slashes ()
 	{
@@ -26,7 +24,7 @@ public class OwnClassTests
 			g.Tap ("kill_zombie_normal");
 			while (die.numDie == 0) Runtime.Frame ();
 			Assert.Equal (1, check_click_zom.xyz);
-			g.Slash (Ended, 400);
+			g.Slash (Play.Ended, 400);
 			Runtime.Play (8);
 			Assert.Equal (2, Play.Find ("show_starrrr").GetComponent<test_star> ().indexxxxx);
 			Assert.Contains ("<star>2,", g.SaveFile);

@@ -15,7 +15,8 @@ public class Play : IDisposable
 	public readonly StringWriter Printed = new StringWriter ();
 	public readonly string Save = Path.Combine (Path.GetTempPath (), "play-" + Guid.NewGuid ().ToString ("N"));
 
-	public Play (string scene)
+	// With a level, the save is written first: that level as the step, the points and each item.
+	public Play (string scene, int level = 0, int items = 0, int points = 50)
 	{
 		if (first == null) {
 			first = new Dictionary<FieldInfo, object> ();
@@ -25,8 +26,12 @@ public class Play : IDisposable
 		}
 		foreach (KeyValuePair<FieldInfo, object> f in first)
 			f.Key.SetValue (null, f.Value is Array ? ((Array)f.Value).Clone () : f.Value);
+		UnityEngine.Random.InitState (7);
 		Runtime.Out = Printed;
 		Directory.CreateDirectory (Save);
+		if (level > 0)
+			File.WriteAllText (Path.Combine (Save, "save_info.xml"), "<info><step><lv>" + level + "</lv><star>0</star><point>" + points + "</point><score>0</score></step><item><meat>"
+				+ items + "</meat><power>" + items + "</power><bomb>" + items + "</bomb></item></info>");
 		Application.persistentDataPath = Save;
 		Scenes.Start (scene);
 	}
@@ -59,6 +64,8 @@ public class Play : IDisposable
 			Runtime.Frame ();
 		}
 	}
+
+	public static bool Ended () { return Find ("bg_complete").transform.position.y < 1 || Find ("bg_failed").transform.position.y < 1; }
 
 	public string SaveFile { get { return File.ReadAllText (Path.Combine (Save, "save_info.xml")); } }
 

@@ -84,7 +84,8 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		internal static System.Random source = new System.Random ();
+		static System.Random source = new System.Random ();
+		public static void InitState (int seed) { source = new System.Random (seed); }
 		// Ints leave out the top, but Range(n, n) gives n; floats take both ends.
 		public static int Range (int min, int max) { return max <= min ? min : source.Next (min, max); }
 		public static float Range (float min, float max) { return min + (float)source.NextDouble () * (max - min); }

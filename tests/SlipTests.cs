@@ -1,0 +1,50 @@
+using UnityEngine;
+using Xunit;
+
+public class SlipTests
+{
+	static float Scale (string name) { return Play.Find (name).transform.localScale.x; }
+
+	[Fact]
+	public void Level_select_opens_on_the_page_of_the_current_level_and_turns_from_it ()
+	{
+		using (Play g = new Play ("select_lv", 25)) {
+			Assert.Equal (1, Scale ("lv_2"));
+			g.Tap ("btn_next");
+			Assert.Equal (1, Scale ("lv_3"));
+			g.Tap ("btn_preview");
+			g.Tap ("btn_preview");
+			Assert.Equal (1, Scale ("lv_1"));
+		}
+		using (Play g = new Play ("select_lv", 20)) Assert.Equal (1, Scale ("lv_1"));
+	}
+
+	[Fact]
+	public void Tap_handler_level_end_from_level_6_on_finds_its_music ()
+	{
+		using (Play g = new Play ("main", 7)) {
+			Runtime.Play (3);
+			GameObject zombie = GameObject.FindGameObjectWithTag ("enemy") ?? GameObject.FindGameObjectWithTag ("man");
+			zombie.name = "zom";
+			zombie.AddComponent<touch> ();
+			Runtime.Play (2);
+			touch.xyz = config.numZom_scene - 1;
+			g.Tap ("zom");
+			Assert.False (Play.Find ("bgm_1").GetComponent<AudioSource> ().enabled);
+		}
+	}
+
+	[Theory]
+	[InlineData (35)]
+	[InlineData (45)]
+	public void Levels_with_four_and_five_waves_play_to_their_end (int level)
+	{
+		using (Play g = new Play ("main", level)) {
+			int waves = level < 40 ? 4 : 5;
+			Assert.Equal (config.numZom_start, config.arr_index_zom_moi_lan_warning[waves - 1]);
+			g.Slash (Play.Ended, 1500);
+			Assert.True (Play.Ended ());
+			Assert.Equal (config.numZom_scene, check_click_zom.xyz);
+		}
+	}
+}
