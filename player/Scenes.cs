@@ -117,10 +117,11 @@ public static class Scenes
 
 		GameObject help = Obj ("help", 0, 10);
 		for (int page = 1; page <= 3; page++) Sprite (page.ToString (), 0, 0, help, page == 1 ? 1 : 0);
-		Sprite ("messi", 0, 2, help);
-		Sprite ("like_and_rate", 0, -3, help);
+		// remote_help shows one page child of help at a time; messi holds what every page shows.
+		GameObject messi = Sprite ("messi", 0, 0, help);
+		Sprite ("like_and_rate", 0, -3, messi);
 		foreach (string name in new[] { "mt_next", "mt_preview", "mt_back" }) {
-			GameObject b = Button (name, name == "mt_next" ? 6 : name == "mt_preview" ? -6 : 6, name == "mt_back" ? 3.5f : 0, help);
+			GameObject b = Button (name, name == "mt_next" ? 6 : name == "mt_preview" ? -6 : 6, name == "mt_back" ? 3.5f : 0, messi);
 			b.AddComponent<remote_help> ();
 			b.AddComponent<click_btn> ();
 		}
