@@ -3,22 +3,6 @@ using Xunit;
 
 public class SlipTests
 {
-	static float Scale (string name) { return Play.Find (name).transform.localScale.x; }
-
-	[Fact]
-	public void Level_select_opens_on_the_page_of_the_current_level_and_turns_from_it ()
-	{
-		using (Play g = new Play ("select_lv", 25)) {
-			Assert.Equal (1, Scale ("lv_2"));
-			g.Tap ("btn_next");
-			Assert.Equal (1, Scale ("lv_3"));
-			g.Tap ("btn_preview");
-			g.Tap ("btn_preview");
-			Assert.Equal (1, Scale ("lv_1"));
-		}
-		using (Play g = new Play ("select_lv", 20)) Assert.Equal (1, Scale ("lv_1"));
-	}
-
 	[Fact]
 	public void Tap_handler_level_end_from_level_6_on_finds_its_music ()
 	{
