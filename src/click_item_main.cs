@@ -133,12 +133,13 @@ public class click_item_main : MonoBehaviour
                 GameObject effectt = Instantiate(pre, Vector3.zero, Quaternion.identity) as GameObject;
                 Destroy(effectt, 1f);
                 // Only enemies whose sprite is currently rendered are destroyed, so off-screen
-                // enemies survive the bomb.
+                // enemies survive the bomb. A dying zombie has its collider off and was counted
+                // already.
                 GameObject[] abc = GameObject.FindGameObjectsWithTag("enemy");
 
                 foreach (GameObject item in abc)
                 {
-                    if (item.GetComponent<SpriteRenderer>().isVisible == true)
+                    if (item.GetComponent<SpriteRenderer>().isVisible == true && item.GetComponent<Collider2D>().enabled)
                     {
                         numZomVisible++;
                         Destroy(item.gameObject);

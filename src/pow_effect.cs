@@ -22,6 +22,7 @@ public class pow_effect : MonoBehaviour {
 		vet_nut = GameObject.Find ("vet_nut");
 
 		StartCoroutine (nhay_double(1f));
+		StartCoroutine (checkRandom(1f));
 	}
 	// Update is called once per frame
 	void Update () 

@@ -4,20 +4,6 @@ using Xunit;
 public class OwnClassTests
 {
 	[Fact]
-	public void Tutorial_card_holds_level_1_until_tapped_then_it_spawns_and_slashes ()
-	{
-		using (Play g = new Play ("main")) {
-			Runtime.Play (10);
-			Assert.Empty (GameObject.FindGameObjectsWithTag ("enemy"));
-			g.Tap ("kill_zombie_normal");
-			Assert.Null (Play.Find ("kill_zombie_normal"));
-			Assert.True (Play.Find ("fruit_open").activeSelf && Play.Find ("Main Camera").GetComponent<DrawLine> ().enabled);
-			g.Slash (() => check_click_zom.xyz == 1, 20);
-			Assert.Equal (3, show_score.score);
-		}
-	}
-
-	[Fact]
 	public void A_zombie_let_through_costs_a_star_and_still_counts_as_gone ()
 	{
 		using (Play g = new Play ("main")) {

@@ -38,11 +38,14 @@ public class Play : IDisposable
 
 	public static GameObject Find (string name) { return GameObject.Find (name); }
 
-	public void Tap (string name)
+	public void Tap (string name) { Press (Find (name).transform.position, Runtime.Step); }
+
+	// Button down at a point for some seconds, then up for a frame.
+	public void Press (Vector2 at, float seconds = 0.06f)
 	{
-		Input.Point (Find (name).transform.position);
+		Input.Point (at);
 		Input.Hold (true);
-		Runtime.Frame ();
+		Runtime.Play (seconds);
 		Input.Hold (false);
 		Runtime.Frame ();
 	}
@@ -56,13 +59,19 @@ public class Play : IDisposable
 				&& z.transform.position.x > -7 && z.transform.position.x < 8.3f && z.transform.localScale.x != 0
 				&& !Array.Exists (GameObject.FindGameObjectsWithTag ("man"), m => Math.Abs (m.transform.position.x - z.transform.position.x) < 1.2f
 					&& Math.Abs (m.transform.position.y - z.transform.position.y) < 1.2f));
-			if (target == null) { Runtime.Frame (); continue; }
-			Input.Point (target.transform.position);
-			Input.Hold (true);
-			Runtime.Play (0.06f);
-			Input.Hold (false);
-			Runtime.Frame ();
+			if (target == null) Runtime.Frame ();
+			else Press (target.transform.position);
 		}
+	}
+
+	// A walker of config's prefabs standing still at a point, named as config names it:
+	// 1-5 zom, 6 man, 7 zom_yellow, 8 zom_pink, 9 zom_xanh.
+	public static GameObject Spawn (int kind, float x, float y)
+	{
+		GameObject go = (GameObject)UnityEngine.Object.Instantiate (Find ("config").GetComponent<config> ().arr_total_prefabs[kind - 1], new Vector2 (x, y), Quaternion.identity);
+		go.name = kind < 6 ? "zom" : new[] { "man", "zom_yellow", "zom_pink", "zom_xanh" }[kind - 6];
+		go.transform.parent = Find ("Enemy_zombie").transform;
+		return go;
 	}
 
 	public static bool Ended () { return Find ("bg_complete").transform.position.y < 1 || Find ("bg_failed").transform.position.y < 1; }
