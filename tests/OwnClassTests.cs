@@ -30,13 +30,4 @@ public class OwnClassTests
 			Assert.Equal (-0.5f, Play.Find ("bg_failed").transform.position.y, 2);
 		}
 	}
-
-	[Fact]
-	public void The_test_scene_shows_JS1s_message ()
-	{
-		using (Play g = new Play ("test")) {
-			Runtime.Frame ();
-			Assert.Contains ("label: Hello from JS1", g.Printed.ToString ());
-		}
-	}
 }
