@@ -408,63 +408,62 @@ public class check_click_zom : MonoBehaviour {
 	/// </summary>
 	public void show_end_level()
 	{
-				GameObject mainscript = GameObject.Find("MainScripts");
-				Destroy(mainscript);
-				GameObject maincamera = GameObject.Find("Main Camera");
-				maincamera.GetComponent<DrawLine>().enabled = false;
-				vl.transform.localScale = new Vector2(0,0);
-				sounds_bgm_off();
-				GameObject effect_pow = GameObject.Find("effect_pow");
-				Destroy(effect_pow);
-				if(save_status.click_replay){save_values_scene = save_name_scene.name_lv;}
-				else{save_values_scene = write_Load.step;}
-				// Stars drop by one for each death counted in die.numDie, so one death gives 2
-				// stars.
-				star_end_game = 3 - die.numDie;
-				// Best stars per level are kept; a new value replaces the stored one only when
-				// higher.
-				if(write_Load.arr_star[save_values_scene-1] != null && write_Load.arr_star[save_values_scene-1] != string.Empty)
-				{if(star_end_game > int.Parse(write_Load.arr_star[save_values_scene-1]))
-				{write_Load.arr_star[save_values_scene-1] = star_end_game.ToString();}}
-				else{write_Load.arr_star[save_values_scene-1] = star_end_game.ToString();}
-				// The star list is saved as one comma-joined string, for example 3,2,1 for three
-				// levels.
-				str_star = write_Load.arr_star[0];
-				for(int i=1;i<write_Load.arr_star.Length;i++){str_star = str_star + "," + write_Load.arr_star[i];}
-			
-				// Passing needs at least the level's target score; below it the failed screen
-				// shows and nothing is saved.
-				if(show_score.score >= configg.GetComponent<config>().score)
-				{
-					if(write_Load.arr_score[save_values_scene-1] != null && write_Load.arr_score[save_values_scene-1] != string.Empty)
-					{if(show_score.score > int.Parse(write_Load.arr_score[save_values_scene-1]))
-					{write_Load.arr_score[save_values_scene-1] = show_score.score.ToString();}}
-					else{write_Load.arr_score[save_values_scene-1] = show_score.score.ToString();}
-					str_score = write_Load.arr_score[0];
-					for(int i=1;i<write_Load.arr_score.Length;i++){str_score = str_score + "," + write_Load.arr_score[i];}
-					// Progress moves forward only in normal play, so replaying an old level does
-					// not skip ahead.
-					if(!save_status.click_replay){write_Load.step ++;}
-					save_name_scene.name_lv ++;
-					// Points earned are the best combo plus 3, so a best combo of 5 adds 8.
-					pointt.filePoint = pointt.filePoint + max_combo.combo_max + 3;
-					Invoke("delay_complete",2f);
-					// The stars show after the complete screen has been started and moved in.
-					Invoke("delay_star",4f +0.3f);
-					write_end_game.GetComponent<write_end_game>().write_file(write_Load.step,str_star,str_score,
-						show_meat.index_meat.ToString(),show_power.index_power.ToString(),show_bomb.index_bomb.ToString(),pointt.filePoint.ToString());
+		GameObject mainscript = GameObject.Find("MainScripts");
+		Destroy(mainscript);
+		GameObject maincamera = GameObject.Find("Main Camera");
+		maincamera.GetComponent<DrawLine>().enabled = false;
+		vl.transform.localScale = new Vector2(0,0);
+		sounds_bgm_off();
+		GameObject effect_pow = GameObject.Find("effect_pow");
+		Destroy(effect_pow);
+		if(save_status.click_replay){save_values_scene = save_name_scene.name_lv;}
+		else{save_values_scene = write_Load.step;}
+		// Stars drop by one for each death counted in die.numDie, so one death gives 2
+		// stars.
+		star_end_game = 3 - die.numDie;
+		// Best stars per level are kept; a new value replaces the stored one only when
+		// higher.
+		if(write_Load.arr_star[save_values_scene-1] != null && write_Load.arr_star[save_values_scene-1] != string.Empty)
+		{if(star_end_game > int.Parse(write_Load.arr_star[save_values_scene-1]))
+		{write_Load.arr_star[save_values_scene-1] = star_end_game.ToString();}}
+		else{write_Load.arr_star[save_values_scene-1] = star_end_game.ToString();}
+		// The star list is saved as one comma-joined string, for example 3,2,1 for three
+		// levels.
+		str_star = write_Load.arr_star[0];
+		for(int i=1;i<write_Load.arr_star.Length;i++){str_star = str_star + "," + write_Load.arr_star[i];}
 
-				}
-				else{
-					GameObject Enemy_zombie = GameObject.Find("Enemy_zombie");
-					Enemy_zombie.transform.localScale = new Vector2(0, 0);
-					iTween.MoveTo(bg_failed,new Vector2(0,-0.5f),1.5f);
-					GameObject lv_failed = GameObject.Find("lv_failed");
-					if(!mute_music.clickSounds){lv_failed.GetComponent<AudioSource>().Play();}	
-					else{lv_failed.GetComponent<AudioSource>().Pause();}
-				}
-				configg.GetComponent<config>().disable_end_game();
-			
+		// Passing needs at least the level's target score; below it the failed screen
+		// shows and nothing is saved.
+		if(show_score.score >= configg.GetComponent<config>().score)
+		{
+			if(write_Load.arr_score[save_values_scene-1] != null && write_Load.arr_score[save_values_scene-1] != string.Empty)
+			{if(show_score.score > int.Parse(write_Load.arr_score[save_values_scene-1]))
+			{write_Load.arr_score[save_values_scene-1] = show_score.score.ToString();}}
+			else{write_Load.arr_score[save_values_scene-1] = show_score.score.ToString();}
+			str_score = write_Load.arr_score[0];
+			for(int i=1;i<write_Load.arr_score.Length;i++){str_score = str_score + "," + write_Load.arr_score[i];}
+			// Progress moves forward only in normal play, so replaying an old level does
+			// not skip ahead.
+			if(!save_status.click_replay){write_Load.step ++;}
+			save_name_scene.name_lv ++;
+			// Points earned are the best combo plus 3, so a best combo of 5 adds 8.
+			pointt.filePoint = pointt.filePoint + max_combo.combo_max + 3;
+			Invoke("delay_complete",2f);
+			// The stars show after the complete screen has been started and moved in.
+			Invoke("delay_star",4f +0.3f);
+			write_end_game.GetComponent<write_end_game>().write_file(write_Load.step,str_star,str_score,
+				show_meat.index_meat.ToString(),show_power.index_power.ToString(),show_bomb.index_bomb.ToString(),pointt.filePoint.ToString());
+
+		}
+		else{
+			GameObject Enemy_zombie = GameObject.Find("Enemy_zombie");
+			Enemy_zombie.transform.localScale = new Vector2(0, 0);
+			iTween.MoveTo(bg_failed,new Vector2(0,-0.5f),1.5f);
+			GameObject lv_failed = GameObject.Find("lv_failed");
+			if(!mute_music.clickSounds){lv_failed.GetComponent<AudioSource>().Play();}	
+			else{lv_failed.GetComponent<AudioSource>().Pause();}
+		}
+		configg.GetComponent<config>().disable_end_game();
 	}
 
 	void sounds_bgm_off(){	
