@@ -18,8 +18,8 @@ public class iTween : MonoBehaviour
 	// Fades the alpha of the object's sprite renderers, its children's too.
 	public static void FadeTo (GameObject target, float alpha, float time)
 	{
-		SpriteRenderer first = Renderers (target.transform).Length > 0 ? Renderers (target.transform)[0] : null;
-		Begin (target, "fade", new Vector3 (first != null ? first.color.a : 1f, 0), new Vector3 (alpha, 0), time);
+		SpriteRenderer[] all = Renderers (target.transform);
+		Begin (target, "fade", new Vector3 (all.Length > 0 ? all[0].color.a : 1f, 0), new Vector3 (alpha, 0), time);
 	}
 
 	static void Begin (GameObject target, string kind, Vector3 from, Vector3 to, float time)
