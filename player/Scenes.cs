@@ -112,8 +112,9 @@ public static class Scenes
 			b.AddComponent<click_mainmenu> ();
 			b.AddComponent<click_btn> ();
 		}
-		GameObject btnn = Obj ("btnn", -4f, -0.66f);
-		Button ("more", 0, 0, btnn).AddComponent<more> ();
+		// btnn's own place is below the screen, where the help slides it; more shows above it.
+		GameObject btnn = Obj ("btnn", -4f, -7f);
+		Button ("more", 0, 6.34f, btnn).AddComponent<more> ();
 
 		GameObject help = Obj ("help", 0, 10);
 		for (int page = 1; page <= 3; page++) Sprite (page.ToString (), 0, 0, help, page == 1 ? 1 : 0);

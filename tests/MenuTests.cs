@@ -68,6 +68,7 @@ public class MenuTests
 			Runtime.Play (3);
 			Assert.Equal (10, At ("help").y, 2);
 			Assert.Equal (-0.66f, At ("btn").y, 2);
+			Assert.True (At ("more") == new Vector3 (-4, -0.66f, 0));
 			Assert.True (Play.Find ("bgg").GetComponent<Animator> ().enabled);
 		}
 	}
