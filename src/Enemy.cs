@@ -30,8 +30,8 @@ public class Enemy : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Runs every physics step while the overlap lasts, and checkChangeSprite flips each time, so
-	/// the other object's order alternates between +7 and -7 from one step to the next.
+	/// Runs every physics step while the overlap lasts; the other object's order is shifted by +7
+	/// or -7 once, and checkChangeSprite marks that the shift is applied.
 	/// </summary>
 	void OnTriggerStay2D(Collider2D coll){
 		if( coll.gameObject.tag == "enemy"){
@@ -41,17 +41,11 @@ public class Enemy : MonoBehaviour {
 				if(checkChangeSprite == false){
 					changelayer(coll.gameObject,7);
 					checkChangeSprite = true;
-				}else{
-					changelayer(coll.gameObject,-7);
-					checkChangeSprite = false;
 				}
 			}else{
 				if(checkChangeSprite == false){
 					changelayer(coll.gameObject,-7);
 					checkChangeSprite = true;
-				}else{
-					changelayer(coll.gameObject,7);
-					checkChangeSprite = false;
 				}
 			}
 		}
@@ -61,30 +55,24 @@ public class Enemy : MonoBehaviour {
 				if(checkChangeSprite == false){
 					changelayer(coll.gameObject,7);
 					checkChangeSprite = true;
-				}else{
-					changelayer(coll.gameObject,-7);
-					checkChangeSprite = false;
 				}
 			}else{
 				if(checkChangeSprite == false){
 					changelayer(coll.gameObject,-7);
 					checkChangeSprite = true;
-				}else{
-					changelayer(coll.gameObject,7);
-					checkChangeSprite = false;
-				}	
+				}
 			}
 		}
 	}
 
 	/// <summary>
-	/// The order is only undone when checkChangeSprite is false, meaning an odd net shift of 7 is
-	/// still applied; after that the flag is set to true.
+	/// The order is undone when checkChangeSprite is true, meaning the shift of 7 is still applied;
+	/// after that the flag is cleared.
 	/// </summary>
 	void OnTriggerExit2D(Collider2D coll){
 		if( coll.gameObject.tag == "enemy"){
 			if(transform.position.y > coll.gameObject.transform.position.y){
-				if(checkChangeSprite == false){
+				if(checkChangeSprite == true){
 					// Walks five levels of children by hand; a sprite nested deeper would keep its
 					// old order, and any child lacking a SpriteRenderer throws here.
 					foreach(Transform child_1 in coll.gameObject.transform){
@@ -107,10 +95,10 @@ public class Enemy : MonoBehaviour {
 							}
 						}
 					}
-					checkChangeSprite = true;
+					checkChangeSprite = false;
 				}
 			}else{
-				if(checkChangeSprite == false){
+				if(checkChangeSprite == true){
 					foreach(Transform child_1 in coll.gameObject.transform){
 						SpriteRenderer spRe_0 = child_1.gameObject.GetComponent<SpriteRenderer>();
 						spRe_0.sortingOrder += 7;
@@ -131,13 +119,13 @@ public class Enemy : MonoBehaviour {
 							}
 						}
 					}
-					checkChangeSprite = true;
+					checkChangeSprite = false;
 				}
 			}
 		}
 		if(coll.gameObject.tag == "man"){
 			if(transform.position.y > coll.gameObject.transform.position.y){
-				if(checkChangeSprite == false){
+				if(checkChangeSprite == true){
 					foreach(Transform child_1 in coll.gameObject.transform){
 						SpriteRenderer spRe_0 = child_1.gameObject.GetComponent<SpriteRenderer>();
 						spRe_0.sortingOrder -= 7;
@@ -158,10 +146,10 @@ public class Enemy : MonoBehaviour {
 							}
 						}
 					}
-					checkChangeSprite = true;
+					checkChangeSprite = false;
 				}
 			}else{
-				if(checkChangeSprite == false){
+				if(checkChangeSprite == true){
 					foreach(Transform child_1 in coll.gameObject.transform){
 						SpriteRenderer spRe_0 = child_1.gameObject.GetComponent<SpriteRenderer>();
 						spRe_0.sortingOrder += 7;
@@ -182,7 +170,7 @@ public class Enemy : MonoBehaviour {
 							}
 						}
 					}
-					checkChangeSprite = true;
+					checkChangeSprite = false;
 				}
 			}
 		}
