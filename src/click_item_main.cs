@@ -149,9 +149,9 @@ public class click_item_main : MonoBehaviour
                 // that running total against config thresholds.
                 check_click_zom.xyz = check_click_zom.xyz + numZomVisible;
 
-                // An exact match is required, so a bomb that steps the total past the threshold
-                // does not end the warning.
-                if (check_click_zom.xyz == config.arr_index_luot_di[config.index_warning_next])
+                // A bomb can step the total past the threshold, so it counts when this bomb's
+                // enemies cross it.
+                if (check_click_zom.xyz >= config.arr_index_luot_di[config.index_warning_next] && check_click_zom.xyz - numZomVisible < config.arr_index_luot_di[config.index_warning_next])
                 {
                     configgg.GetComponent<config>().start_warning = false;
                     configgg.GetComponent<config>().invoke_final = false;
