@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Draws high_score using up to three digit sprites; the fourth is always hidden and num4 is always
-/// 0.
+/// Draws high_score using up to four digit sprites; the fourth shows from 1000 on.
 /// </summary>
 public class show_high_score : MonoBehaviour {
 
@@ -56,10 +55,8 @@ public class show_high_score : MonoBehaviour {
             showSprite();
         }
 
-        else
+        else if (high_score < 1000)
         {
-            // Assumes high_score is at most 999; from 1000 up, num1 is 10 or more and indexes
-            // beyond the digits.
             num1 = high_score / 100;
             // Example: 472 gives 4, (72)/10 = 7 and 72 % 10 = 2.
             num2 = (high_score % 100)/10;
@@ -72,6 +69,21 @@ public class show_high_score : MonoBehaviour {
             go_high_score_4.transform.localScale = new Vector2(0f, 0f);
             showSprite();
 
+        }
+
+        else
+        {
+            // Example: 1472 gives 1, 4, 7 and 2.
+            num1 = high_score / 1000;
+            num2 = (high_score % 1000) / 100;
+            num3 = (high_score % 100) / 10;
+            num4 = high_score % 10;
+
+            go_high_score_1.transform.localScale = new Vector2(1f, 1f);
+            go_high_score_2.transform.localScale = new Vector2(1f, 1f);
+            go_high_score_3.transform.localScale = new Vector2(1f, 1f);
+            go_high_score_4.transform.localScale = new Vector2(1f, 1f);
+            showSprite();
         }
     }
 

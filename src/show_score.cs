@@ -95,9 +95,8 @@ public class show_score : MonoBehaviour
             showSprite();
         }
 
-        else
+        else if (score < 1000)
         {
-            // Assumes the score is at most 999; 1000 would make num1 = 10, past the digit sprites.
             // Example: 356 gives 3, 5 and 6.
             num1 = score / 100;
             num2 = (score % 100)/10;
@@ -120,6 +119,31 @@ public class show_score : MonoBehaviour
             s44.transform.localScale = new Vector2(0f, 0f);
             showSprite();
 
+        }
+
+        else
+        {
+            // Example: 1356 gives 1, 3, 5 and 6.
+            num1 = score / 1000;
+            num2 = (score % 1000) / 100;
+            num3 = (score % 100) / 10;
+            num4 = score % 10;
+
+            num_point_1.transform.localScale = new Vector2(1f, 1f);
+            num_point_2.transform.localScale = new Vector2(1f, 1f);
+            num_point_3.transform.localScale = new Vector2(1f, 1f);
+            num_point_4.transform.localScale = new Vector2(1f, 1f);
+
+            go_score_1.transform.localScale = new Vector2(1f, 1f);
+            go_score_2.transform.localScale = new Vector2(1f, 1f);
+            go_score_3.transform.localScale = new Vector2(1f, 1f);
+            go_score_4.transform.localScale = new Vector2(1f, 1f);
+
+            s11.transform.localScale = new Vector2(1f, 1f);
+            s22.transform.localScale = new Vector2(1f, 1f);
+            s33.transform.localScale = new Vector2(1f, 1f);
+            s44.transform.localScale = new Vector2(1f, 1f);
+            showSprite();
         }
     }
 
