@@ -421,12 +421,15 @@ public class check_click_zom : MonoBehaviour {
 		// Stars drop by one for each death counted in die.numDie, so one death gives 2
 		// stars.
 		star_end_game = 3 - die.numDie;
-		// Best stars per level are kept; a new value replaces the stored one only when
+		// Best stars per passed level are kept; a new value replaces the stored one only when
 		// higher.
-		if(write_Load.arr_star[save_values_scene-1] != null && write_Load.arr_star[save_values_scene-1] != string.Empty)
-		{if(star_end_game > int.Parse(write_Load.arr_star[save_values_scene-1]))
-		{write_Load.arr_star[save_values_scene-1] = star_end_game.ToString();}}
-		else{write_Load.arr_star[save_values_scene-1] = star_end_game.ToString();}
+		if(show_score.score >= configg.GetComponent<config>().score)
+		{
+			if(write_Load.arr_star[save_values_scene-1] != null && write_Load.arr_star[save_values_scene-1] != string.Empty)
+			{if(star_end_game > int.Parse(write_Load.arr_star[save_values_scene-1]))
+			{write_Load.arr_star[save_values_scene-1] = star_end_game.ToString();}}
+			else{write_Load.arr_star[save_values_scene-1] = star_end_game.ToString();}
+		}
 		// The star list is saved as one comma-joined string, for example 3,2,1 for three
 		// levels.
 		str_star = write_Load.arr_star[0];

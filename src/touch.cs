@@ -341,18 +341,21 @@ public class touch : MonoBehaviour {
 			}
 			// Each death costs a star, so with one death the level gives 2 stars.
 			star_end_game=3-die.numDie;
-			if(write_Load.arr_star[save_values_scene-1]!=null 
-			   && write_Load.arr_star[save_values_scene-1]!=string.Empty)
-			{
-				// A saved star count is replaced only by a strictly higher one.
-				if(star_end_game>int.Parse(write_Load.arr_star[save_values_scene-1]))
+			// Stars are kept for a passed level only.
+			if (show_score.score >= configg.GetComponent<config>().score) {
+				if(write_Load.arr_star[save_values_scene-1]!=null 
+				   && write_Load.arr_star[save_values_scene-1]!=string.Empty)
+				{
+					// A saved star count is replaced only by a strictly higher one.
+					if(star_end_game>int.Parse(write_Load.arr_star[save_values_scene-1]))
+					{
+						write_Load.arr_star[save_values_scene-1]=""+star_end_game;
+					}
+				}
+				else
 				{
 					write_Load.arr_star[save_values_scene-1]=""+star_end_game;
 				}
-			}
-			else
-			{
-				write_Load.arr_star[save_values_scene-1]=""+star_end_game;
 			}
 
 			// Joins all levels into one comma-separated string for saving, such as "3,2,".

@@ -15,6 +15,7 @@ public class SlipTests
 			touch.xyz = config.numZom_scene - 1;
 			g.Tap ("zom");
 			Assert.False (Play.Find ("bgm_1").GetComponent<AudioSource> ().enabled);
+			Assert.True (string.IsNullOrEmpty (write_Load.arr_star[6]), "no stars for a failed level");
 		}
 	}
 
