@@ -248,9 +248,8 @@ public class check_click_zom : MonoBehaviour {
 			coll.transform.GetChild(0).gameObject.GetComponent<Animator>().Play("man_die");
 			coll.GetComponent<enemyMovement>().enabled = false;
 			GameObject[] enemy = GameObject.FindGameObjectsWithTag("enemy");
-			// Starts at 1, so the first object returned by the tag search keeps its movement and
-			// scale.
-			for(int i=1;i<enemy.Length;i++)
+			// Every enemy found by the tag search stops and is hidden.
+			for(int i=0;i<enemy.Length;i++)
 			{enemy[i].GetComponent<enemyMovement>().enabled = false;enemy[i].transform.localScale = new Vector2(0, 0);}
 			GameObject go_high_score = GameObject.Find("go_high_score");
 				// Replays use the chosen level number, normal play the progress step; both are
@@ -354,6 +353,7 @@ public class check_click_zom : MonoBehaviour {
 			GameObject mau = (GameObject)Instantiate(mauuuu,position_zombie2, Quaternion.identity);
 			GameObject thit = (GameObject)Instantiate(thittt,position_zombie2, Quaternion.identity);
 			Destroy(mau,2);
+			Destroy(thit,1.5f);
 			if(!mute_music.clickSounds){click_smash.GetComponent<AudioSource>().Play();}	
 			else{click_smash.GetComponent<AudioSource>().Pause();}
 		 	// Combo shows from the third kill on; numCombo is only increased here.

@@ -220,7 +220,10 @@ public class click_item_main : MonoBehaviour
     void disable_meat()
     {
         transform.FindChild("box_meat").GetComponent<Collider2D>().enabled = false;
-        iTween.FadeTo(gameObject, 1, 0.1f);
+        if (show_meat.index_meat > 0)
+        {
+            iTween.FadeTo(gameObject, 1, 0.1f);
+        }
     }
 
     void sounds_die()

@@ -184,9 +184,8 @@ public class touch : MonoBehaviour {
 			transform.GetChild(0).gameObject.GetComponent<Animator>().Play ("man_die");
 			GetComponent<enemyMovement>().enabled=false;
 			GameObject[] enemyObjs = GameObject.FindGameObjectsWithTag("enemy");
-			// Starts at index 1, so the first object the tag search returns is left moving and
-			// visible.
-			for (int i=1; i<enemyObjs.Length;i++)
+			// Every enemy the tag search returns stops and is hidden.
+			for (int i=0; i<enemyObjs.Length;i++)
 			{
 				enemyObjs[i].GetComponent<enemyMovement>().enabled=false;
 				enemyObjs[i].transform.localScale=new Vector2(0,0);
