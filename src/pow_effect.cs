@@ -9,6 +9,7 @@ public class pow_effect : MonoBehaviour {
 	GameObject lighttt_final;
 	GameObject effect_pow;
 	GameObject vet_nut;
+	bool looping;
 	// Use this for initialization
 	void Start () 
 	{}
@@ -21,8 +22,12 @@ public class pow_effect : MonoBehaviour {
 		effect_pow = GameObject.Find ("effect_pow");
 		vet_nut = GameObject.Find ("vet_nut");
 
-		StartCoroutine (nhay_double(1f));
-		StartCoroutine (checkRandom(1f));
+		// The two loops run on once started, so a later visibility event starts no more of them.
+		if (!looping) {
+			StartCoroutine (nhay_double(1f));
+			StartCoroutine (checkRandom(1f));
+			looping = true;
+		}
 	}
 	// Update is called once per frame
 	void Update () 

@@ -63,7 +63,10 @@ public class show_bomb : MonoBehaviour {
 				num1 = index_bomb;
 				num2 = 0; 
 				num_point_2.transform.localScale = new Vector2 (0f, 0f);
-			} 
+			} else if (index_bomb > 0 && (this.name.Equals ("it33"))) {
+				// A stocked one is shown at full alpha again.
+				iTween.FadeTo (this.transform.parent.gameObject, 1f, 0.1f);
+			}
 		}
 
 		if (index_bomb< 10) {

@@ -62,6 +62,9 @@ public class show_meat : MonoBehaviour
 				num1 = index_meat;
 				num2 = 0;
 				num_point_2.transform.localScale = new Vector2 (0, 0);
+		} else if (Application.loadedLevelName == "main" && transform.name == "it11" && index_meat > 0) {
+				// Above zero it shows at full opacity again.
+				iTween.FadeTo (transform.parent.gameObject, 1f, 0.1f);
 		}
 		// Below 10 the second digit is hidden by zero scale. Counts of 100 or more match neither
 		// branch and keep the previous display.

@@ -55,6 +55,9 @@ public class show_power : MonoBehaviour
 		// below.
 		if (Application.loadedLevelName == "main" && index_power == 0 && transform.name == "it22") {
 				iTween.FadeTo (transform.parent.gameObject, 0.5f, 0.1f);
+		} else if (Application.loadedLevelName == "main" && index_power > 0 && transform.name == "it22") {
+				// Above zero it shows at full opacity again.
+				iTween.FadeTo (transform.parent.gameObject, 1f, 0.1f);
 		}
 		// Below 10 the second digit is hidden by zero scale. 100 or more matches neither branch
 		// and keeps the previous display.
