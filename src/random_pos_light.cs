@@ -7,7 +7,7 @@ public class random_pos_light : MonoBehaviour {
 	public GameObject light_2;
 
 	private int rd_index;
-	private int num = 2;
+	private int num = 3;
 	private int[] my_arr = new int[3];
 	private List<int> my_list = new List<int>();
 	// Use this for initialization
@@ -26,14 +26,12 @@ public class random_pos_light : MonoBehaviour {
 		for(int i = 0; i< my_arr.Length; i ++){
 			my_list.Add(i);
 		}
-		// num is 2, so my_arr[2] is never set and stays 0, which means Light_2 always goes to
-		// target_0.
+		// num is 3, so each light takes one of the targets left in the list.
 		for(int i = 0; i< num; i++)
 		{
-			// Random.Range with int arguments leaves out the upper bound, and starting at 1 never
-			// picks list slot 0. In the first pass the list is {0,1,2} and slot 1 or 2 is taken;
-			// in the second, two are left and slot 1 is always taken.
-			rd_index = Random.Range(1,my_list.Count);
+			// Random.Range with int arguments leaves out the upper bound, so any slot left in the
+			// list can be taken; in the last pass one is left and slot 0 is taken.
+			rd_index = Random.Range(0,my_list.Count);
 			my_arr[i] = my_list[rd_index];
 			my_list.RemoveAt(rd_index);
 		}

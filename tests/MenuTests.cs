@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -154,6 +155,14 @@ public class MenuTests
 			Assert.Equal (1, Scale ("bgg"));
 			Runtime.Play (2);
 			Assert.Equal (1.1f, Scale ("bgg"));
+			// Each start may give any of the six layouts.
+			HashSet<string> layouts = new HashSet<string> ();
+			for (int i = 0; i < 20; i++) {
+				Scenes.Start ("menu");
+				layouts.Add (At ("Light_0").x + "," + At ("Light_1").x + "," + At ("Light_2").x);
+			}
+			Assert.Equal (6, layouts.Count);
+			Assert.All (layouts, l => Assert.Equal (3, l.Split (',').Distinct ().Count ()));
 		}
 	}
 }
