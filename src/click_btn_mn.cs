@@ -3,9 +3,10 @@ using UnityEngine;
 public class click_btn_mn : MonoBehaviour {
 	private GameObject btn_move;
 	/// <summary>
-	/// Static, so the open or closed state carries over between instances and scene loads.
+	/// Counts this scene's taps: each scene load builds the panel closed, so the count starts
+	/// again with it.
 	/// </summary>
-	public static int numClick=0;
+	public int numClick=0;
 	// Use this for initialization
 	void Start () {
 		btn_move=GameObject.Find("btn_move");
@@ -23,10 +24,10 @@ public class click_btn_mn : MonoBehaviour {
 	{
 		if(name=="btn_setting")
 		{
-			// The collider is off for 0.75 seconds so a second tap cannot fire during the
+			// The collider is off for 1 second so a second tap cannot fire during the
 			// one-second slide.
 			GetComponent<Collider2D>().enabled=false;
-			Invoke ("enable_collider",0.75f);
+			Invoke ("enable_collider",1f);
 			numClick++;
 			// Odd counts open the panel by moving it down 4.5 units and enable its buttons; even
 			// counts move it back up and disable them.

@@ -89,6 +89,14 @@ public class MenuTests
 			Runtime.Play (1);
 			Assert.Equal (4, At ("btn_move").y, 2);
 			Assert.False (music.enabled);
+			// Left open, the menu comes back closed: the next tap opens it.
+			g.Tap ("btn_setting");
+			Runtime.Play (1);
+			Application.LoadLevel ("menu");
+			Runtime.Play (0.1f);
+			g.Tap ("btn_setting");
+			Runtime.Play (1);
+			Assert.Equal (-0.5f, At ("btn_move").y, 2);
 		}
 	}
 
