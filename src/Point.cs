@@ -64,9 +64,14 @@ public class Point : MonoBehaviour
 		if(Input.GetKeyUp(KeyCode.Mouse0))
 		{ 
 			// Every dot is parented to the "Obj" object, so destroying it after 0.2 s clears the
-			// whole line.
+			// whole line. Its tag goes now, so a stroke begun within the 0.2 s finds its own parent;
+			// a press begun in the scene before has none.
 			GameObject obj = GameObject.FindGameObjectWithTag("Obj");
 			Destroy(obj,0.2f);
+			if(obj != null)
+			{
+				obj.tag = "Untagged";
+			}
 		}
 	}
 }

@@ -23,6 +23,19 @@ public class TestSceneTests
 			Assert.Equal (25, Dots ());
 			Runtime.Play (0.04f);
 			Assert.Equal (0, Dots ());
+
+			// A stroke begun within the 0.2 s keeps its own dots.
+			Input.Hold (true);
+			Runtime.Frame ();
+			Input.Point (new Vector2 (-3, -4));
+			Runtime.Frame ();
+			Input.Hold (false);
+			Runtime.Frame ();
+			Input.Hold (true);
+			Runtime.Frame ();
+			Input.Point (new Vector2 (-1, -4));
+			Runtime.Play (0.3f);
+			Assert.Equal (25, Dots ());
 		}
 	}
 
