@@ -51,8 +51,9 @@ public class pow : MonoBehaviour {
 			}
 
 
-			// disable thg zom
+			// disable thg zom; its collider goes now, so the blade or a bomb cannot count it again
 			coll.gameObject.GetComponent<enemyMovement> ().speed = 0;
+			coll.gameObject.GetComponent<Collider2D> ().enabled = false;
 
 			index_powwww1 (coll.gameObject);
 
@@ -115,8 +116,8 @@ public class pow : MonoBehaviour {
 		zome_x_2.SetActive (true);
 
 		if(checkRunAnimation==false){
-			// Disabling the collider stops the same zombie from being counted again while it plays
-			// its animation.
+			// The collider is off since the hit, so the same zombie is not counted again while it
+			// plays its animation.
 			abc.gameObject.GetComponent<Collider2D>().enabled = false;
 			abc.gameObject.GetComponent<enemyMovement> ().enabled = false;
 
