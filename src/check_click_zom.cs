@@ -19,14 +19,14 @@ public class check_click_zom : MonoBehaviour {
 	private GameObject vl;
 	private GameObject combo_go;
 	private GameObject bg_gameover,bg_failed;
-	private GameObject configg;
+	private GameObject config_go;
 	private GameObject bg_complete;
 	private GameObject write_end_game;
 	public int star_end_game;
 	public string str_score;
 	public string str_star;
 	public int numClick;
-	private GameObject dieeeeeee;
+	private GameObject die_go;
 	public int save_values_scene;
 	public static int x2;
 	private GameObject show_starrrr;
@@ -47,11 +47,11 @@ public class check_click_zom : MonoBehaviour {
 		show_starrrr = GameObject.Find("show_starrrr");
 		combo_go = GameObject.Find("combo");
 		bg_gameover = GameObject.Find("bg_gameover");
-		configg = GameObject.Find("config");
+		config_go = GameObject.Find("config");
 		bg_complete = GameObject.Find("bg_complete");
 		write_end_game = GameObject.Find("write_end_game");
 		bg_failed = GameObject.Find("bg_failed");
-		dieeeeeee = GameObject.Find("die");
+		die_go = GameObject.Find("die");
 		Invoke("x22222",1.5f);
 		splash = GameObject.Find("splash");
 	}
@@ -60,7 +60,7 @@ public class check_click_zom : MonoBehaviour {
 	void x22222(){
 		// Delayed by 1.5 seconds so the config object has set numZom_final before the difference
 		// is taken.
-		x2 =  config.numZom_start-configg.GetComponent<config>().numZom_final; 
+		x2 =  config.numZom_start-config_go.GetComponent<config>().numZom_final; 
 	}
 
 	void Update () 
@@ -90,8 +90,8 @@ public class check_click_zom : MonoBehaviour {
 		// warnings stop and the final phase is flagged.
 		if(xyz == config.arr_index_luot_di[config.index_warning_next]) 
 		{	
-			configg.GetComponent<config>().start_warning = false;
-			configg.GetComponent<config>().invoke_final = false;
+			config_go.GetComponent<config>().start_warning = false;
+			config_go.GetComponent<config>().invoke_final = false;
 			check_final.checkFinal = true;
 		}
 	}
@@ -115,7 +115,7 @@ public class check_click_zom : MonoBehaviour {
 
 	IEnumerator delay_return_speed(GameObject bcd,float timeeee){
 		yield return new WaitForSeconds(timeeee);
-		bcd.GetComponent<enemyMovement>().speed = configg.GetComponent<config>().speddd;
+		bcd.GetComponent<enemyMovement>().speed = config_go.GetComponent<config>().speddd;
 	}
 
 	void OnTriggerEnter2D (Collider2D coll) 
@@ -423,7 +423,7 @@ public class check_click_zom : MonoBehaviour {
 		star_end_game = 3 - die.numDie;
 		// Best stars per passed level are kept; a new value replaces the stored one only when
 		// higher.
-		if(show_score.score >= configg.GetComponent<config>().score)
+		if(show_score.score >= config_go.GetComponent<config>().score)
 		{
 			if(write_Load.arr_star[save_values_scene-1] != null && write_Load.arr_star[save_values_scene-1] != string.Empty)
 			{if(star_end_game > int.Parse(write_Load.arr_star[save_values_scene-1]))
@@ -437,7 +437,7 @@ public class check_click_zom : MonoBehaviour {
 
 		// Passing needs at least the level's target score; below it the failed screen
 		// shows and nothing is saved.
-		if(show_score.score >= configg.GetComponent<config>().score)
+		if(show_score.score >= config_go.GetComponent<config>().score)
 		{
 			if(write_Load.arr_score[save_values_scene-1] != null && write_Load.arr_score[save_values_scene-1] != string.Empty)
 			{if(show_score.score > int.Parse(write_Load.arr_score[save_values_scene-1]))
@@ -466,12 +466,12 @@ public class check_click_zom : MonoBehaviour {
 			if(!mute_music.clickSounds){lv_failed.GetComponent<AudioSource>().Play();}	
 			else{lv_failed.GetComponent<AudioSource>().Pause();}
 		}
-		configg.GetComponent<config>().disable_end_game();
+		config_go.GetComponent<config>().disable_end_game();
 	}
 
 	void sounds_bgm_off(){	
 		// Six background tracks are used in turn, so scene 7 uses bgm_1.
-		int nummmm =  configg.GetComponent<config>().index_scene_config%6;
+		int nummmm =  config_go.GetComponent<config>().index_scene_config%6;
 		GameObject get_indexx = GameObject.Find("Music_bg").transform.FindChild("bgm_"+nummmm).gameObject;
 		get_indexx.GetComponent<AudioSource>().enabled = false;
 	}

@@ -14,7 +14,7 @@ public class click_item_main : MonoBehaviour
     /// </summary>
     public static int numZomVisible;
     public GameObject pre;
-    private GameObject configgg;
+    private GameObject config_go;
     private GameObject die;
     public bool pauseGame;
     public bool pauseGame_power;
@@ -27,7 +27,7 @@ public class click_item_main : MonoBehaviour
         click_bom = GameObject.Find("click_bom");
         laser = GameObject.Find("laser");
         click_meat = GameObject.Find("click_meat");
-        configgg = GameObject.Find("config");
+        config_go = GameObject.Find("config");
         die = GameObject.Find("die");
     }
 
@@ -153,8 +153,8 @@ public class click_item_main : MonoBehaviour
                 // enemies cross it.
                 if (check_click_zom.xyz >= config.arr_index_luot_di[config.index_warning_next] && check_click_zom.xyz - numZomVisible < config.arr_index_luot_di[config.index_warning_next])
                 {
-                    configgg.GetComponent<config>().start_warning = false;
-                    configgg.GetComponent<config>().invoke_final = false;
+                    config_go.GetComponent<config>().start_warning = false;
+                    config_go.GetComponent<config>().invoke_final = false;
                     check_final.checkFinal = true;
                 }
 

@@ -7,12 +7,12 @@ using UnityEngine;
 /// </summary>
 public class die : MonoBehaviour {
 	public static int numDie;
-	private GameObject configg;
+	private GameObject config_go;
 
 	void Start(){
 		// numDie is static, so it starts again with each level.
 		numDie = 0;
-		configg = GameObject.Find("config");
+		config_go = GameObject.Find("config");
 	}
 
 	void OnTriggerEnter2D(Collider2D coll){
@@ -24,8 +24,8 @@ public class die : MonoBehaviour {
 			}
 
 			if(check_click_zom.xyz == config.arr_index_luot_di[config.index_warning_next]){
-				configg.GetComponent<config>().start_warning = false;
-				configg.GetComponent<config>().invoke_final = false;
+				config_go.GetComponent<config>().start_warning = false;
+				config_go.GetComponent<config>().invoke_final = false;
 				check_final.checkFinal = true;
 			}
 			Destroy(coll.gameObject);

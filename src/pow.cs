@@ -9,7 +9,7 @@ public class pow : MonoBehaviour {
 
 	public static int numZom = 0;
 
-	GameObject configg;
+	GameObject config_go;
 	public int save_index_sounds_die;
 	public int index_pow_die;
 	public int index_xyz =0;
@@ -19,7 +19,7 @@ public class pow : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		configg = GameObject.Find ("config");
+		config_go = GameObject.Find ("config");
 	}
 	
 	// Update is called once per frame
@@ -45,8 +45,8 @@ public class pow : MonoBehaviour {
 
 			// check show wanring
 			if (check_click_zom.xyz == config.arr_index_luot_di [config.index_warning_next]) {
-				configg.GetComponent<config> ().start_warning = false;
-				configg.GetComponent<config> ().invoke_final = false;
+				config_go.GetComponent<config> ().start_warning = false;
+				config_go.GetComponent<config> ().invoke_final = false;
 				check_final.checkFinal = true;
 			}
 

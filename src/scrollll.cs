@@ -8,14 +8,14 @@ public class scrollll : MonoBehaviour
 {
 
     public int numScroll;
-    private GameObject configg;
+    private GameObject config_go;
     private GameObject scroll_width;
 
    
 
     void Start()
     {
-        configg = GameObject.Find("config");
+        config_go = GameObject.Find("config");
 
         scroll_width = GameObject.Find("scroll_width");
     }
@@ -29,7 +29,7 @@ public class scrollll : MonoBehaviour
 
     public void checkScroll()
     {
-        numScroll = configg.GetComponent<config>().numZom_scroll;
+        numScroll = config_go.GetComponent<config>().numZom_scroll;
 
         // The ratio is clamped to 0..1; for example, 5 of 20 puts the marker a quarter of the way
         // along the sprite's width.

@@ -6,14 +6,14 @@ public class touch : MonoBehaviour {
 	private GameObject combo_go;
 	private GameObject bg_gameover;
 	private GameObject bg_failed;
-	private GameObject configg;
+	private GameObject config_go;
 	private GameObject bg_complete;
 	private GameObject write_end_game;
 	public int star_end_game;
 	public string str_score;
 	public string str_star;
 	public int numClick;
-	private GameObject dieeeeeee;
+	private GameObject die_go;
 	public int save_values_scene;
 	/// <summary>
 	/// Shared across all touch instances; set 1.5 seconds after start from the config counts.
@@ -38,11 +38,11 @@ public class touch : MonoBehaviour {
 		show_starrrr=GameObject.Find("show_starrrr");
 		combo_go=GameObject.Find("combo");
 		bg_gameover=GameObject.Find("bg_gameover");
-		configg=GameObject.Find("config");
+		config_go=GameObject.Find("config");
 		bg_complete=GameObject.Find("bg_complete");
 		write_end_game=GameObject.Find("write_end_game");
 		bg_failed=GameObject.Find("bg_failed");
-		dieeeeeee=GameObject.Find("die");
+		die_go=GameObject.Find("die");
 		Invoke("x22222",1.5f);
 	}
 	
@@ -55,7 +55,7 @@ public class touch : MonoBehaviour {
 	/// </summary>
 	void x22222()
 	{
-		x2=config.numZom_start-configg.GetComponent<config>().numZom_final;
+		x2=config.numZom_start-config_go.GetComponent<config>().numZom_final;
 	}
 	void disable_combo()
 	{
@@ -315,7 +315,7 @@ public class touch : MonoBehaviour {
 			default:
 			break;
 		}
-		configg.GetComponent<config> ().num_zom_lv--;
+		config_go.GetComponent<config> ().num_zom_lv--;
 		xyz++;
 		check_finall ();
 		// Level ends when the kill count reaches the scene's zombie total.
@@ -341,7 +341,7 @@ public class touch : MonoBehaviour {
 			// Each death costs a star, so with one death the level gives 2 stars.
 			star_end_game=3-die.numDie;
 			// Stars are kept for a passed level only.
-			if (show_score.score >= configg.GetComponent<config>().score) {
+			if (show_score.score >= config_go.GetComponent<config>().score) {
 				if(write_Load.arr_star[save_values_scene-1]!=null 
 				   && write_Load.arr_star[save_values_scene-1]!=string.Empty)
 				{
@@ -366,7 +366,7 @@ public class touch : MonoBehaviour {
 
 			// Passing requires reaching the config score; otherwise the failed panel is shown and
 			// nothing is saved.
-			if (show_score.score >= configg.GetComponent<config>().score) {
+			if (show_score.score >= config_go.GetComponent<config>().score) {
 				if(write_Load.arr_score[save_values_scene-1]!=null 
 				   && write_Load.arr_score[save_values_scene-1]!=string.Empty)
 				{
@@ -424,7 +424,7 @@ public class touch : MonoBehaviour {
 	void sounds_bgm_off()
 	{
 		// Six background tracks are used in turn, as in sounds_bgm.
-		int index_scene_config=configg.GetComponent<config>().index_scene_config%6;
+		int index_scene_config=config_go.GetComponent<config>().index_scene_config%6;
 		GameObject vvv=GameObject.Find("Music_bg").transform.FindChild("bgm_"+index_scene_config).gameObject;
 		vvv.GetComponent<AudioSource>().enabled=false;
 	}
