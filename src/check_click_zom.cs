@@ -15,7 +15,7 @@ public class check_click_zom : MonoBehaviour {
 	public Vector3 startPoint;
 	private float startTime;
 	private Vector3 clickedPosition;
-	public static int xyz=0;
+	public static int numKill=0;
 	private GameObject vl;
 	private GameObject combo_go;
 	private GameObject bg_gameover,bg_failed;
@@ -88,7 +88,7 @@ public class check_click_zom : MonoBehaviour {
 	{	
 		// Runs after every kill; when the kill count matches the entry at index_warning_next,
 		// warnings stop and the final phase is flagged.
-		if(xyz == config.arr_index_luot_di[config.index_warning_next]) 
+		if(numKill == config.arr_index_luot_di[config.index_warning_next]) 
 		{	
 			config_go.GetComponent<config>().start_warning = false;
 			config_go.GetComponent<config>().invoke_final = false;
@@ -387,10 +387,10 @@ public class check_click_zom : MonoBehaviour {
 				default:
 					break;
 			}		
-			xyz++;
+			numKill++;
 			check_finall();
 
-			if(xyz == config.numZom_scene)
+			if(numKill == config.numZom_scene)
 			{	
 				show_end_level();
 			}

@@ -145,20 +145,20 @@ public class click_item_main : MonoBehaviour
                         Destroy(item.gameObject);
                     }
                 }
-                // check_click_zom.xyz counts every enemy cleared so far; the checks below compare
+                // check_click_zom.numKill counts every enemy cleared so far; the checks below compare
                 // that running total against config thresholds.
-                check_click_zom.xyz = check_click_zom.xyz + numZomVisible;
+                check_click_zom.numKill = check_click_zom.numKill + numZomVisible;
 
                 // A bomb can step the total past the threshold, so it counts when this bomb's
                 // enemies cross it.
-                if (check_click_zom.xyz >= config.arr_index_luot_di[config.index_warning_next] && check_click_zom.xyz - numZomVisible < config.arr_index_luot_di[config.index_warning_next])
+                if (check_click_zom.numKill >= config.arr_index_luot_di[config.index_warning_next] && check_click_zom.numKill - numZomVisible < config.arr_index_luot_di[config.index_warning_next])
                 {
                     config_go.GetComponent<config>().start_warning = false;
                     config_go.GetComponent<config>().invoke_final = false;
                     check_final.checkFinal = true;
                 }
 
-                if (check_click_zom.xyz == config.numZom_scene)
+                if (check_click_zom.numKill == config.numZom_scene)
                 {
                     die.GetComponent<die>().check_show_failed();
                 }

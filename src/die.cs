@@ -18,12 +18,12 @@ public class die : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D coll){
 		if(coll.gameObject.tag == "enemy"){
 			numDie ++;
-			check_click_zom.xyz ++;
-			if(check_click_zom.xyz == config.numZom_scene){
+			check_click_zom.numKill ++;
+			if(check_click_zom.numKill == config.numZom_scene){
 				check_show_failed();
 			}
 
-			if(check_click_zom.xyz == config.arr_index_luot_di[config.index_warning_next]){
+			if(check_click_zom.numKill == config.arr_index_luot_di[config.index_warning_next]){
 				config_go.GetComponent<config>().start_warning = false;
 				config_go.GetComponent<config>().invoke_final = false;
 				check_final.checkFinal = true;

@@ -36,15 +36,15 @@ public class pow : MonoBehaviour {
 			numZom = numZom + 1;
 
 			GameObject go_die = GameObject.Find ("die");
-			check_click_zom.xyz++;
+			check_click_zom.numKill++;
 				// When the hit count reaches the scene's zombie total, the die object decides
 				// whether to show the failed screen.
-				if (check_click_zom.xyz == config.numZom_scene) {
+				if (check_click_zom.numKill == config.numZom_scene) {
 						go_die.GetComponent<die> ().check_show_failed ();
 				}
 
 			// check show wanring
-			if (check_click_zom.xyz == config.arr_index_luot_di [config.index_warning_next]) {
+			if (check_click_zom.numKill == config.arr_index_luot_di [config.index_warning_next]) {
 				config_go.GetComponent<config> ().start_warning = false;
 				config_go.GetComponent<config> ().invoke_final = false;
 				check_final.checkFinal = true;

@@ -23,7 +23,7 @@ public class touch : MonoBehaviour {
 	/// Counts kills across all zombies in the scene; static, so it carries over unless reset
 	/// elsewhere.
 	/// </summary>
-	public static int xyz=0;
+	public static int numKill=0;
 	private GameObject show_starrrr;
 	private GameObject click_smash;
 	private GameObject zombie_big_attack;
@@ -72,7 +72,7 @@ public class touch : MonoBehaviour {
 	public void check_finall()
 	{
 		// Raises the final flag only when the kill count exactly equals the threshold.
-		if (xyz == config.num_trung_gian) {
+		if (numKill == config.num_trung_gian) {
 			check_final.checkFinal=true;
 		}
 	}
@@ -316,10 +316,10 @@ public class touch : MonoBehaviour {
 			break;
 		}
 		config_go.GetComponent<config> ().num_zom_lv--;
-		xyz++;
+		numKill++;
 		check_finall ();
 		// Level ends when the kill count reaches the scene's zombie total.
-		if (xyz == config.numZom_scene) {
+		if (numKill == config.numZom_scene) {
 			vl.transform.localScale=new Vector2(0,0);
 			sounds_bgm_off();
 			GameObject eee=GameObject.Find("effect_pow");

@@ -9,7 +9,7 @@ public class OwnClassTests
 		using (Play g = new Play ("main")) {
 			g.Tap ("kill_zombie_normal");
 			while (die.numDie == 0) Runtime.Frame ();
-			Assert.Equal (1, check_click_zom.xyz);
+			Assert.Equal (1, check_click_zom.numKill);
 			g.Slash (Play.Ended, 400);
 			Runtime.Play (8);
 			Assert.Equal (2, Play.Find ("show_starrrr").GetComponent<test_star> ().indexxxxx);

@@ -12,7 +12,7 @@ public class SlipTests
 			zombie.name = "zom";
 			zombie.AddComponent<touch> ();
 			Runtime.Play (2);
-			touch.xyz = config.numZom_scene - 1;
+			touch.numKill = config.numZom_scene - 1;
 			g.Tap ("zom");
 			Assert.False (Play.Find ("bgm_1").GetComponent<AudioSource> ().enabled);
 			Assert.True (string.IsNullOrEmpty (write_Load.arr_star[6]), "no stars for a failed level");
@@ -29,7 +29,7 @@ public class SlipTests
 			Assert.Equal (config.numZom_start, config.arr_index_zom_moi_lan_warning[waves - 1]);
 			g.Slash (Play.Ended, 1500);
 			Assert.True (Play.Ended ());
-			Assert.Equal (config.numZom_scene, check_click_zom.xyz);
+			Assert.Equal (config.numZom_scene, check_click_zom.numKill);
 		}
 	}
 }

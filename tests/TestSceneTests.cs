@@ -125,7 +125,7 @@ public class TapKillTests
 			GameObject plain = Tappable (1, -2), yellow = Tappable (7, 0, 3), other = Tappable (1, 2);
 			Runtime.Frame ();
 			g.Tap ("zom");
-			Assert.True (!plain.GetComponent<Collider2D> ().enabled && show_score.score == 3 && touch.xyz == 1);
+			Assert.True (!plain.GetComponent<Collider2D> ().enabled && show_score.score == 3 && touch.numKill == 1);
 			Assert.Equal (75, Play.Find ("config").GetComponent<config> ().num_zom_lv);
 			foreach (string hurt in new[] { "zom1_first_blood", "zomyellow_matmu", "zomyellow_die" }) {
 				g.Press (yellow.transform.position, Runtime.Step);
