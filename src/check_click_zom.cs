@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
 using System;
 
 
@@ -343,8 +342,6 @@ public class check_click_zom : MonoBehaviour {
 		show_starrrr.GetComponent<test_star>().enabled = true;
 		show_starrrr.GetComponent<test_star>().indexxxxx = star_end_game;
 	}
-
-	private static Dictionary<string,int> cg;
 
 	public void checkClickZome(GameObject abc)
 	{		

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
 /// <summary>
 /// Handles a hit on a zombie: counts it, shows a pow sprite, plays a death sound, awards score and
 /// removes the zombie after the effect.
@@ -14,8 +13,6 @@ public class pow : MonoBehaviour {
 	public int index_pow_die;
 	public int index_xyz =0;
 
-
-	static Dictionary<string,int> ci;
 
 	// Use this for initialization
 	void Start () {

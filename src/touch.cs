@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 public class touch : MonoBehaviour {
 	private GameObject vl;
@@ -27,8 +26,6 @@ public class touch : MonoBehaviour {
 	private GameObject show_starrrr;
 	private GameObject click_smash;
 	private GameObject zombie_big_attack;
-
-	private static Dictionary<string, int> ch;
 
 	// Use this for initialization
 	void Start () {
