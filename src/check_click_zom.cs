@@ -79,8 +79,8 @@ public class check_click_zom : MonoBehaviour {
 		GameObject Enemy_zombie = GameObject.Find("Enemy_zombie");
 		Enemy_zombie.transform.localScale = new Vector2(0, 0);
 		iTween.MoveTo(bg_gameover,new Vector2(0,0),1.5f);
-		GameObject write_end_gameee = GameObject.Find("write_end_game");
-		write_end_gameee.GetComponent<write_end_game>().write_pointt(pointt.filePoint.ToString());
+		write_end_game.GetComponent<write_end_game>().write_pointt(pointt.filePoint.ToString());
+
 	}
 
 	public void check_finall()
@@ -95,26 +95,26 @@ public class check_click_zom : MonoBehaviour {
 		}
 	}
 
-	void Instan_thit(GameObject abc)
+	void Instan_thit(GameObject zombie)
 	{	
-		Vector3 position_zombie = abc.transform.position;
-		GameObject quai_bi_chem = (GameObject)Instantiate(thittt,position_zombie, Quaternion.identity);
-		Destroy(quai_bi_chem,1.5f);
+		Vector3 position_zombie = zombie.transform.position;
+		GameObject thit = (GameObject)Instantiate(thittt,position_zombie, Quaternion.identity);
+		Destroy(thit,1.5f);
 	}
 
 	/// <summary>
 	/// Freezes a wounded zombie for half a second, then restores the config speed rather than its
 	/// own earlier speed.
 	/// </summary>
-	void bi_chem(GameObject abc)
+	void bi_chem(GameObject zombie)
 	{
-		abc.GetComponent<enemyMovement>().speed = 0;
-		StartCoroutine(delay_return_speed(abc,0.5f));
+		zombie.GetComponent<enemyMovement>().speed = 0;
+		StartCoroutine(delay_return_speed(zombie,0.5f));
 	}
 
-	IEnumerator delay_return_speed(GameObject bcd,float timeeee){
-		yield return new WaitForSeconds(timeeee);
-		bcd.GetComponent<enemyMovement>().speed = config_go.GetComponent<config>().speddd;
+	IEnumerator delay_return_speed(GameObject zombie,float time){
+		yield return new WaitForSeconds(time);
+		zombie.GetComponent<enemyMovement>().speed = config_go.GetComponent<config>().speddd;
 	}
 
 	void OnTriggerEnter2D (Collider2D coll) 
@@ -136,7 +136,7 @@ public class check_click_zom : MonoBehaviour {
 					coll.gameObject.GetComponent<Collider2D>().enabled = false;
 					coll.GetComponent<enemyMovement>().speed = 0;
 					coll.GetComponent<enemyMovement>().enabled = false;
-					StartCoroutine(delay_zombieDiee(coll.gameObject,0.5f));
+					StartCoroutine(delay_zombieDie(coll.gameObject,0.5f));
 					checkClickZome(coll.gameObject);
 					break;	
 
@@ -165,7 +165,7 @@ public class check_click_zom : MonoBehaviour {
 					coll.GetComponent<enemyMovement>().speed = 0;
 					coll.gameObject.GetComponent<Collider2D>().enabled = false;
 					coll.GetComponent<enemyMovement>().enabled = false;
-					StartCoroutine(delay_zombieDiee(coll.gameObject,0.5f));
+					StartCoroutine(delay_zombieDie(coll.gameObject,0.5f));
 					checkClickZome(coll.gameObject);
 					break;	
 
@@ -202,7 +202,7 @@ public class check_click_zom : MonoBehaviour {
 					coll.gameObject.GetComponent<Collider2D>().enabled = false;
 					coll.GetComponent<enemyMovement>().speed = 0;
 					coll.GetComponent<enemyMovement>().enabled = false;
-					StartCoroutine(delay_zombieDiee(coll.gameObject,0.5f));
+					StartCoroutine(delay_zombieDie(coll.gameObject,0.5f));
 					checkClickZome(coll.gameObject);
 					break;	
 
@@ -231,9 +231,9 @@ public class check_click_zom : MonoBehaviour {
 		{	
 			GameObject effect_pow = GameObject.Find("effect_pow");
 			Destroy(effect_pow);
-			GameObject human_die_123 = GameObject.Find("human_die");
-			if(!mute_music.clickSounds){human_die_123.GetComponent<AudioSource>().Play();}	
-			else{human_die_123.GetComponent<AudioSource>().Pause();}
+			GameObject human_die = GameObject.Find("human_die");
+			if(!mute_music.clickSounds){human_die.GetComponent<AudioSource>().Play();}	
+			else{human_die.GetComponent<AudioSource>().Pause();}
 			// The running combo is folded into the best combo before it is shown as the bonus.
 			if(max_combo.max_index_combo >=  max_combo.combo_max){max_combo.combo_max = max_combo.max_index_combo;}
 			GameObject btn_pause_edit = GameObject.Find("btn_pause");
@@ -274,14 +274,14 @@ public class check_click_zom : MonoBehaviour {
 		if(coll.gameObject.tag == "enemy" && coll.name == "zom")
 		{	
 			va_cham_voi_zombie = true;
-			StartCoroutine(delay_zombieDiee(coll.gameObject,0.5f));
+			StartCoroutine(delay_zombieDie(coll.gameObject,0.5f));
 			coll.gameObject.GetComponent<Collider2D>().enabled = false;
 			coll.gameObject.GetComponent<enemyMovement>().enabled = false;
 			checkClickZome(coll.gameObject);
 			// Range with integer bounds excludes the upper bound, so this yields 0 or 1 and the
 			// default case is never reached.
-			int rand_nun = UnityEngine.Random.Range(0,2);
-			switch(rand_nun)
+			int rand_num = UnityEngine.Random.Range(0,2);
+			switch(rand_num)
 			{
 				case 0:
 					coll.transform.GetChild(0).GetComponent<Animator>().Play("zom1_die");
@@ -296,15 +296,15 @@ public class check_click_zom : MonoBehaviour {
 		}
 	}
 
-	IEnumerator delay_zombieDiee(GameObject abc,float time){
+	IEnumerator delay_zombieDie(GameObject zombie,float time){
 		yield return new WaitForSeconds(time);
-		StartCoroutine(delay_sounds_die(abc));
+		StartCoroutine(delay_sounds_die(zombie));
 		// The object is destroyed a further delay after the wait, so the sound coroutine started
 		// here still finds it.
-		Destroy(abc,time);
+		Destroy(zombie,time);
 	}
 
-	IEnumerator delay_sounds_die(GameObject bcd){
+	IEnumerator delay_sounds_die(GameObject zombie){
 		yield return new WaitForSeconds(0.25f);
 		// The first death sound is random in 1 to 6; later ones cycle, so after 6 comes 1.
 		if(combo.click_num_sounds_die == 0)
@@ -314,17 +314,17 @@ public class check_click_zom : MonoBehaviour {
 			if(combo.click_num_sounds_die > 6 )
 			{combo.click_num_sounds_die = 1 ; }
 		}
-		GameObject chuych_sounds = GameObject.Find("zombie_die_" + combo.click_num_sounds_die );
+		GameObject sounds_die = GameObject.Find("zombie_die_" + combo.click_num_sounds_die );
 		if(!mute_music.clickSounds)
 		{
 			
 			// Plain zombies don't restart a death sound that is still playing; the tougher ones
 			// always play it.
-			if(bcd.name != "zom_yellow" && bcd.name != "zom_pink" && bcd.name != "zom_xanh")
-				{if(!chuych_sounds.GetComponent<AudioSource>().isPlaying){chuych_sounds.GetComponent<AudioSource>().Play();}}
-				else {chuych_sounds.GetComponent<AudioSource>().Play();}
+			if(zombie.name != "zom_yellow" && zombie.name != "zom_pink" && zombie.name != "zom_xanh")
+				{if(!sounds_die.GetComponent<AudioSource>().isPlaying){sounds_die.GetComponent<AudioSource>().Play();}}
+				else {sounds_die.GetComponent<AudioSource>().Play();}
 			}
-		else{chuych_sounds.GetComponent<AudioSource>().Pause();}
+		else{sounds_die.GetComponent<AudioSource>().Pause();}
 
 	}
 
@@ -343,10 +343,10 @@ public class check_click_zom : MonoBehaviour {
 		show_starrrr.GetComponent<test_star>().indexxxxx = star_end_game;
 	}
 
-	public void checkClickZome(GameObject abc)
+	public void checkClickZome(GameObject zombie)
 	{		
 			combo.numCombo ++;
-			Vector3 position_zombie2 = abc.transform.position;
+			Vector3 position_zombie2 = zombie.transform.position;
 			GameObject mau = (GameObject)Instantiate(mauuuu,position_zombie2, Quaternion.identity);
 			GameObject thit = (GameObject)Instantiate(thittt,position_zombie2, Quaternion.identity);
 			Destroy(mau,2);
@@ -359,12 +359,12 @@ public class check_click_zom : MonoBehaviour {
 				max_combo.max_index_combo ++ ; 
 				show_num_combo.numCombo = max_combo.max_index_combo;
 				if(max_combo.max_index_combo >=  max_combo.combo_max){max_combo.combo_max = max_combo.max_index_combo;}
-				combo_go.transform.position = new Vector2(transform.gameObject.transform.position.x, transform.position.y);
+				combo_go.transform.position = new Vector2(transform.position.x, transform.position.y);
 				combo_go.transform.FindChild("num_combo").GetComponent<show_num_combo>().check();
 			}
 			// Runs on every kill, so the combo marker hides half a second after the latest kill.
 			Invoke("disable_combo",0.5f);
-	 		switch(abc.name){
+	 		switch(zombie.name){
 				case "zom":
 					show_score.score +=3;
 					break;
@@ -395,7 +395,7 @@ public class check_click_zom : MonoBehaviour {
 			GameObject.Find("go_score").GetComponent<show_score>().check();
 			GameObject.Find("score_complete").GetComponent<show_score>().check();
 			// Runs on every kill, after the end-of-level check.
-			abc.GetComponent<enemyMovement>().checkRun = true;
+			zombie.GetComponent<enemyMovement>().checkRun = true;
 	}
 
 	/// <summary>
@@ -468,9 +468,9 @@ public class check_click_zom : MonoBehaviour {
 
 	void sounds_bgm_off(){	
 		// Six background tracks are used in turn, so scene 7 uses bgm_1.
-		int nummmm =  config_go.GetComponent<config>().index_scene_config%6;
-		GameObject get_indexx = GameObject.Find("Music_bg").transform.FindChild("bgm_"+nummmm).gameObject;
-		get_indexx.GetComponent<AudioSource>().enabled = false;
+		int index_bgm =  config_go.GetComponent<config>().index_scene_config%6;
+		GameObject bgm = GameObject.Find("Music_bg").transform.FindChild("bgm_"+index_bgm).gameObject;
+		bgm.GetComponent<AudioSource>().enabled = false;
 	}
 
  }

@@ -60,11 +60,10 @@ public class touch : MonoBehaviour {
 	}
 	void delay_man()
 	{
-		GameObject eee=GameObject.Find ("Enemy_zombie");
-		eee.transform.localScale = new Vector2 (0, 0);
+		GameObject Enemy_zombie=GameObject.Find ("Enemy_zombie");
+		Enemy_zombie.transform.localScale = new Vector2 (0, 0);
 		iTween.MoveTo(bg_gameover,new Vector2(0,0),1.5f);
-		GameObject qqq=GameObject.Find("write_end_game");
-		qqq.GetComponent<write_end_game> ().write_pointt(""+pointt.filePoint);
+		write_end_game.GetComponent<write_end_game> ().write_pointt(""+pointt.filePoint);
 	}
 	public void check_finall()
 	{
@@ -158,13 +157,13 @@ public class touch : MonoBehaviour {
 		// Tapping a human ends the game: stop every enemy, show the bonus and high score, then
 		// slide in the game-over panel after one second.
 		if (name == "man") {
-			GameObject fff=GameObject.Find("effect_pow");
-			Destroy (fff);
-			GameObject pp = GameObject.Find ("human_die");
+			GameObject effect_pow=GameObject.Find("effect_pow");
+			Destroy (effect_pow);
+			GameObject human_die = GameObject.Find ("human_die");
 			if (! mute_music.clickSounds) {
-				pp.GetComponent<AudioSource>().Play ();
+				human_die.GetComponent<AudioSource>().Play ();
 			} else {
-				pp.GetComponent<AudioSource>().Pause ();
+				human_die.GetComponent<AudioSource>().Pause ();
 			}
 
 			// Folds the current combo run into the best combo before the bonus is shown.
@@ -173,9 +172,9 @@ public class touch : MonoBehaviour {
 				max_combo.combo_max=max_combo.max_index_combo;
 			}
 
-			GameObject ggg=GameObject.Find("go_bonus");
+			GameObject go_bonus=GameObject.Find("go_bonus");
 			show_bonus.index_bonus=max_combo.combo_max;
-			ggg.GetComponent<show_bonus>().check();
+			go_bonus.GetComponent<show_bonus>().check();
 				
 			Handheld.Vibrate ();
 			transform.GetChild(0).gameObject.GetComponent<Animator>().Play ("man_die");
@@ -188,7 +187,7 @@ public class touch : MonoBehaviour {
 				enemyObjs[i].transform.localScale=new Vector2(0,0);
 			}
 
-			GameObject gg=GameObject.Find("go_high_score");
+			GameObject go_high_score=GameObject.Find("go_high_score");
 
 
 			if(save_status.click_replay)
@@ -207,20 +206,20 @@ public class touch : MonoBehaviour {
 				// to the save.
 				if(show_score.score>=int.Parse(write_Load.arr_score[save_values_scene-1]))
 				{
-					gg.GetComponent<show_high_score>().high_score=show_score.score;
+					go_high_score.GetComponent<show_high_score>().high_score=show_score.score;
 				}
 				else
 				{
-					gg.GetComponent<show_high_score>().high_score=int.Parse(write_Load.arr_score[save_values_scene-1]);
+					go_high_score.GetComponent<show_high_score>().high_score=int.Parse(write_Load.arr_score[save_values_scene-1]);
 				}
 			}
 			else
 			{
-				gg.GetComponent<show_high_score>().high_score=show_score.score;
+				go_high_score.GetComponent<show_high_score>().high_score=show_score.score;
 			}
-			gg.GetComponent<show_high_score>().check();
-			GameObject ccc=GameObject.Find("scroll");
-			ccc.transform.localScale=new Vector2(0,0);
+			go_high_score.GetComponent<show_high_score>().check();
+			GameObject scroll=GameObject.Find("scroll");
+			scroll.transform.localScale=new Vector2(0,0);
 			Invoke ("delay_man",1f);
 		}
 		if (name == "zom") {
@@ -245,14 +244,14 @@ public class touch : MonoBehaviour {
 	}
 	void delay_complete()
 	{
-		GameObject efg=GameObject.Find ("Enemy_zombie");
-		efg.transform.localScale = new Vector2 (0, 0);
+		GameObject Enemy_zombie=GameObject.Find ("Enemy_zombie");
+		Enemy_zombie.transform.localScale = new Vector2 (0, 0);
 		iTween.MoveTo(bg_complete,new Vector2(0,0),0.8f);
-		GameObject gfg=GameObject.Find("lv_complete");
+		GameObject lv_complete=GameObject.Find("lv_complete");
 		if (! mute_music.clickSounds) {
-			gfg.GetComponent<AudioSource>().Play ();
+			lv_complete.GetComponent<AudioSource>().Play ();
 		} else {
-			gfg.GetComponent<AudioSource>().Pause ();
+			lv_complete.GetComponent<AudioSource>().Pause ();
 		}
 	}
 	void delay_star()
@@ -319,10 +318,10 @@ public class touch : MonoBehaviour {
 		if (numKill == config.numZom_scene) {
 			vl.transform.localScale=new Vector2(0,0);
 			sounds_bgm_off();
-			GameObject eee=GameObject.Find("effect_pow");
-			Destroy (eee);
-			// eee is still usable here because Destroy takes effect only at the end of the frame.
-			foreach(Transform tran in eee.transform)
+			GameObject effect_pow=GameObject.Find("effect_pow");
+			Destroy (effect_pow);
+			// effect_pow is still usable here because Destroy takes effect only at the end of the frame.
+			foreach(Transform tran in effect_pow.transform)
 			{
 				tran.gameObject.SetActive(false);
 			}
@@ -397,14 +396,14 @@ public class touch : MonoBehaviour {
 				// Runs before the delayed panels appear, so the save happens right away.
 				write_end_game.GetComponent<write_end_game>().write_file(write_Load.step,str_star,str_score,""+show_meat.index_meat,""+show_power.index_power,""+show_bomb.index_bomb,""+pointt.filePoint);
 			} else {
-				GameObject fff=GameObject.Find ("Enemy_zombie");
-				fff.transform.localScale = new Vector2 (0, 0);
+				GameObject Enemy_zombie=GameObject.Find ("Enemy_zombie");
+				Enemy_zombie.transform.localScale = new Vector2 (0, 0);
 				iTween.MoveTo(bg_failed,new Vector2(0,-0.5f),1.5f);
-				GameObject hhh=GameObject.Find("lv_failed");
+				GameObject lv_failed=GameObject.Find("lv_failed");
 				if (! mute_music.clickSounds) {
-					hhh.GetComponent<AudioSource>().Play ();
+					lv_failed.GetComponent<AudioSource>().Play ();
 				} else {
-					hhh.GetComponent<AudioSource>().Pause ();
+					lv_failed.GetComponent<AudioSource>().Pause ();
 				}
 			}
 
@@ -421,8 +420,9 @@ public class touch : MonoBehaviour {
 	void sounds_bgm_off()
 	{
 		// Six background tracks are used in turn, as in sounds_bgm.
-		int index_scene_config=config_go.GetComponent<config>().index_scene_config%6;
-		GameObject vvv=GameObject.Find("Music_bg").transform.FindChild("bgm_"+index_scene_config).gameObject;
-		vvv.GetComponent<AudioSource>().enabled=false;
+		int index_bgm=config_go.GetComponent<config>().index_scene_config%6;
+		GameObject bgm=GameObject.Find("Music_bg").transform.FindChild("bgm_"+index_bgm).gameObject;
+		bgm.GetComponent<AudioSource>().enabled=false;
+
 	}
 }
