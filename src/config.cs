@@ -214,7 +214,8 @@ public class config : MonoBehaviour {
 			pos = new Vector3(0.13f, 1.2f, 2.4f);
 		}else{
 			pos = new Vector3(-1.7f, -0.06f , 2.44f);
-		}UnityEngine.GameObject map; map = Instantiate(arr_map[temp_index].gameObject, pos, Quaternion.identity) as UnityEngine.GameObject;
+		}
+		GameObject map = Instantiate(arr_map[temp_index].gameObject, pos, Quaternion.identity) as GameObject;
 
 		if(temp_index != 4){
 			map.transform.localScale = new Vector3(-2.2f, 1.7f, -1.4f);
@@ -287,50 +288,45 @@ public class config : MonoBehaviour {
 		switch(index_scene_config){
 		case 1:
 			if(!click_introduce.click_normal){
-				GameObject abc;
-				abc = Instantiate(arr_introduce[0].gameObject, Vector3.zero, Quaternion.identity) as UnityEngine.GameObject;
+				GameObject card = Instantiate(arr_introduce[0].gameObject, Vector3.zero, Quaternion.identity) as GameObject;
 				
-				abc.name = "kill_zombie_normal";
+				card.name = "kill_zombie_normal";
 				
 			}
 			break;
 		
 		case 2:
 			if(!click_introduce.not_click_man){
-				GameObject abc;
-				abc = Instantiate(arr_introduce[4].gameObject, Vector3.zero, Quaternion.identity) as UnityEngine.GameObject;
+				GameObject card = Instantiate(arr_introduce[4].gameObject, Vector3.zero, Quaternion.identity) as GameObject;
 				
-				abc.name = "not_kill_man";
+				card.name = "not_kill_man";
 				
 			}
 			break;
 			
 		case 3:
 			if(!click_introduce.click_yellow){
-				GameObject abc;
-				abc = Instantiate(arr_introduce[3].gameObject, Vector3.zero, Quaternion.identity) as UnityEngine.GameObject;
+				GameObject card = Instantiate(arr_introduce[3].gameObject, Vector3.zero, Quaternion.identity) as GameObject;
 				
-				abc.name = "kill_zombie_yellow";
+				card.name = "kill_zombie_yellow";
 				
 			}
 			break;
 			
 		case 4:
 			if(!click_introduce.click_pink){
-				GameObject abc;
-				abc = Instantiate(arr_introduce[1].gameObject, Vector3.zero, Quaternion.identity) as UnityEngine.GameObject;
+				GameObject card = Instantiate(arr_introduce[1].gameObject, Vector3.zero, Quaternion.identity) as GameObject;
 				
-				abc.name = "kill_zombie_pink";
+				card.name = "kill_zombie_pink";
 				
 			}
 			break;
 			
 		case 5:
 			if(!click_introduce.click_xanh){
-				GameObject abc;
-				abc = Instantiate(arr_introduce[2].gameObject, Vector3.zero, Quaternion.identity) as UnityEngine.GameObject;
+				GameObject card = Instantiate(arr_introduce[2].gameObject, Vector3.zero, Quaternion.identity) as GameObject;
 				
-				abc.name = "kill_zombie_xanh";
+				card.name = "kill_zombie_xanh";
 				
 			}
 			break;
@@ -356,7 +352,7 @@ public class config : MonoBehaviour {
 			// Random.Range(1,numTurn), whose upper bound is exclusive; with numTurn 1 the range is
 			// (1,1), which Unity returns as 1. Example: 43 zombies, one turn gives 43/2+1 = 22,
 			// leaving 21.
-			arr_index_zom_moi_lan_warning[i] = num_trung_gian/(numTurn*2) + UnityEngine.Random.Range(1,numTurn);
+			arr_index_zom_moi_lan_warning[i] = num_trung_gian/(numTurn*2) + Random.Range(1,numTurn);
 			num_trung_gian -= arr_index_zom_moi_lan_warning[i];
 		}
 
@@ -552,7 +548,7 @@ public class config : MonoBehaviour {
 	/// </summary>
 	void check_gioi_han_tung_dot(){
 
-		// index_warning_next is static and not reset in the code shown, so it carries over between
+		// index_warning_next is static and not reset anywhere, so it carries over between
 		// loads of this scene. Once it reaches numTurn, it points past the last filled slot.
 		if(num_zom_sinh_ra < arr_index_luot_di[index_warning_next]){
 			StartCoroutine(delayInstantiate(time_Instantiate));
@@ -613,14 +609,13 @@ public class config : MonoBehaviour {
 			Debug.Log("sinh_ra: " + num_zom_sinh_ra);
 			
 			
-			var name_zom = "enemy_" + index_zom;
 			var name_pos = "pos_" + index_pos;
 			
 			
-			GameObject posss = GameObject.Find(name_pos.ToString());
+			GameObject pos = GameObject.Find(name_pos);
 			
 			
-			new_zom = Instantiate( arr_total_prefabs[index_zom-1].gameObject, new Vector2(posss.transform.position.x, posss.transform.position.y), Quaternion.identity) as UnityEngine.GameObject;
+			new_zom = Instantiate( arr_total_prefabs[index_zom-1].gameObject, new Vector2(pos.transform.position.x, pos.transform.position.y), Quaternion.identity) as GameObject;
 		
 			new_zom.GetComponent<enemyMovement>().speed = speddd;
 			new_zom.transform.parent = enemy_zombie.transform;
@@ -648,7 +643,7 @@ public class config : MonoBehaviour {
 			}
 			
 			
-			confix_speed_animation();
+			config_speed_animation();
 			
 			if(index_scene_config <= 10){
 				if(index_scene_config > 5){
@@ -680,14 +675,13 @@ public class config : MonoBehaviour {
 			Debug.Log("sinh_ra: " + num_zom_sinh_ra);
 			
 			
-			var name_zom = "enemy_" + index_zom;
 			var name_pos = "pos_" + index_pos;
 			
 			
-			GameObject posss = GameObject.Find(name_pos.ToString());
+			GameObject pos = GameObject.Find(name_pos);
 
 
-			new_zom = Instantiate( arr_total_prefabs[index_zom-1].gameObject, new Vector2(posss.transform.position.x, posss.transform.position.y), Quaternion.identity) as UnityEngine.GameObject;
+			new_zom = Instantiate( arr_total_prefabs[index_zom-1].gameObject, new Vector2(pos.transform.position.x, pos.transform.position.y), Quaternion.identity) as GameObject;
 
 			new_zom.GetComponent<enemyMovement>().speed = speddd_final;
 			new_zom.transform.parent = enemy_zombie.transform;
@@ -712,7 +706,7 @@ public class config : MonoBehaviour {
 			}
 			
 			
-			confix_speed_animation();
+			config_speed_animation();
 			
 			if(index_scene_config <= 10){
 				if(index_scene_config > 5){
@@ -794,47 +788,47 @@ public class config : MonoBehaviour {
 	/// Cases 0 and 2 are the same, so the diagonal walk comes up twice as often as the straight run
 	/// (2 in 3).
 	/// </summary>
-	private void fix_huong_di_0_3(GameObject abc){
-		int a = UnityEngine.Random.Range(0,3);
+	private void fix_huong_di_0_3(GameObject zombie){
+		int a = Random.Range(0,3);
 		
 		switch(a){
 		case 0:
-			abc.GetComponent<enemyMovement>().checkRun = false;
-			abc.GetComponent<enemyMovement>().checkMeat = true;
-			abc.GetComponent<enemyMovement>().checkDown = true;
-			abc.GetComponent<enemyMovement>().checkDiNghieng = true;
+			zombie.GetComponent<enemyMovement>().checkRun = false;
+			zombie.GetComponent<enemyMovement>().checkMeat = true;
+			zombie.GetComponent<enemyMovement>().checkDown = true;
+			zombie.GetComponent<enemyMovement>().checkDiNghieng = true;
 			break;
 		case 1:
-			abc.GetComponent<enemyMovement>().checkRun = true;
-			abc.GetComponent<enemyMovement>().checkMeat = true;
-			abc.GetComponent<enemyMovement>().checkDown = true;
-			abc.GetComponent<enemyMovement>().checkDiNghieng = false;
+			zombie.GetComponent<enemyMovement>().checkRun = true;
+			zombie.GetComponent<enemyMovement>().checkMeat = true;
+			zombie.GetComponent<enemyMovement>().checkDown = true;
+			zombie.GetComponent<enemyMovement>().checkDiNghieng = false;
 			break;
 		case 2:
-			abc.GetComponent<enemyMovement>().checkRun = false;
-			abc.GetComponent<enemyMovement>().checkMeat = true;
-			abc.GetComponent<enemyMovement>().checkDown = true;
-			abc.GetComponent<enemyMovement>().checkDiNghieng = true;
+			zombie.GetComponent<enemyMovement>().checkRun = false;
+			zombie.GetComponent<enemyMovement>().checkMeat = true;
+			zombie.GetComponent<enemyMovement>().checkDown = true;
+			zombie.GetComponent<enemyMovement>().checkDiNghieng = true;
 			break;
 		default:
 			break;
 		}
 	}
-	private void fix_huong_di_0_2(GameObject abc){
-		int a = UnityEngine.Random.Range(0,2);
+	private void fix_huong_di_0_2(GameObject zombie){
+		int a = Random.Range(0,2);
 		
 		switch(a){
 		case 0:
-			abc.GetComponent<enemyMovement>().checkRun = false;
-			abc.GetComponent<enemyMovement>().checkMeat = true;
-			abc.GetComponent<enemyMovement>().checkDown = true;
-			abc.GetComponent<enemyMovement>().checkDiNghieng = true;
+			zombie.GetComponent<enemyMovement>().checkRun = false;
+			zombie.GetComponent<enemyMovement>().checkMeat = true;
+			zombie.GetComponent<enemyMovement>().checkDown = true;
+			zombie.GetComponent<enemyMovement>().checkDiNghieng = true;
 			break;
 		case 1:
-			abc.GetComponent<enemyMovement>().checkRun = true;
-			abc.GetComponent<enemyMovement>().checkMeat = true;
-			abc.GetComponent<enemyMovement>().checkDown = true;
-			abc.GetComponent<enemyMovement>().checkDiNghieng = false;
+			zombie.GetComponent<enemyMovement>().checkRun = true;
+			zombie.GetComponent<enemyMovement>().checkMeat = true;
+			zombie.GetComponent<enemyMovement>().checkDown = true;
+			zombie.GetComponent<enemyMovement>().checkDiNghieng = false;
 			break;
 		default:
 			break;
@@ -842,7 +836,7 @@ public class config : MonoBehaviour {
 	}
 
 
-	private void confix_speed_animation(){
+	private void config_speed_animation(){
 		if(index_scene_config <= 10){
 			if(index_scene_config <=5){
 				new_zom.transform.FindChild("zombie").GetComponent<Animator>().speed = 1.5f;
@@ -904,8 +898,8 @@ public class config : MonoBehaviour {
 		btn_pause.GetComponent<Collider2D>().enabled = false;
 
 		// Every child of info must have a Collider2D, or this line throws.
-		foreach(Transform abc in info.transform){
-			abc.gameObject.GetComponent<Collider2D>().enabled = false;
+		foreach(Transform child in info.transform){
+			child.gameObject.GetComponent<Collider2D>().enabled = false;
 		}
 	}
 
