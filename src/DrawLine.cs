@@ -8,7 +8,7 @@ using System.Collections;
 public class DrawLine : MonoBehaviour
 {
 
-		private GameObject check_click_zomm;
+		private GameObject check_click_zom_go;
 		private GameObject chem_trung_zom;
 		public static bool dang_ve;
 		private GameObject splash;
@@ -17,8 +17,8 @@ public class DrawLine : MonoBehaviour
 
 		void Awake ()
 		{
-				check_click_zomm = GameObject.Find ("check_click_zom");
-				chem_trung_zom = GameObject.Find ("");
+				check_click_zom_go = GameObject.Find ("check_click_zom");
+
 
 				splash = GameObject.Find ("splash");
 
@@ -32,21 +32,21 @@ public class DrawLine : MonoBehaviour
 						// press, and the coroutine keeps counter at 2 after that.
 						counter++;
 						if (counter > 1) {
-								check_click_zomm.GetComponent<check_click_zom> ().enabled = true;
-								check_click_zomm.GetComponent<Collider2D> ().enabled = true;
+								check_click_zom_go.GetComponent<check_click_zom> ().enabled = true;
+								check_click_zom_go.GetComponent<Collider2D> ().enabled = true;
 								dang_ve = true;
-								StartCoroutine (delay_soundsss ());
+								StartCoroutine (delay_sounds ());
 						}
 				}
 				if (Input.GetMouseButtonUp (0)) {
-						check_click_zomm.GetComponent<check_click_zom> ().enabled = false;
-						check_click_zomm.GetComponent<Collider2D> ().enabled = false;
+						check_click_zom_go.GetComponent<check_click_zom> ().enabled = false;
+						check_click_zom_go.GetComponent<Collider2D> ().enabled = false;
 						// On release the detector is parked at (1, 5.5) in world units.
-						check_click_zomm.transform.position = new Vector2 (1, 5.5f);
+						check_click_zom_go.transform.position = new Vector2 (1, 5.5f);
 						dang_ve = false;
 				}
 		}
-		IEnumerator delay_soundsss ()
+		IEnumerator delay_sounds ()
 		{
 				// The sound is picked 0.2 s after the press, so a zombie hit registered during the
 				// wait selects chem_zombie.

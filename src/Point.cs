@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Draws a line with the mouse by placing LinePre dots spaced PointWith apart between the points
+/// Draws a line with the mouse by placing LinePre dots spaced PointWidth apart between the points
 /// sampled each frame.
 /// </summary>
 public class Point : MonoBehaviour
@@ -15,14 +15,14 @@ public class Point : MonoBehaviour
 	private Vector3 CreatePos;		
 	
 	private Vector3 lineDir;
-	private float Ditance;
+	private float Distance;
 	private float scale;
-	private float PointWith;
+	private float PointWidth;
 	
 	// Use this for initialization
 	void Start ()
 	{
-		PointWith = 0.08f;		
+		PointWidth = 0.08f;		
 	}
 	
 	// Update is called once per frame
@@ -41,20 +41,20 @@ public class Point : MonoBehaviour
 			if(NextPos != StartPos)
 			{
 				lineDir = (NextPos - StartPos).normalized;
-				Ditance = Vector3.Distance(NextPos,StartPos);
+				Distance = Vector3.Distance(NextPos,StartPos);
 				// The number of dots in this segment; for example a distance of 0.4 gives a scale
 				// of 5.
-				scale = Ditance/PointWith;		
-				Vector3 FirstPos = StartPos + lineDir*PointWith/2;
-				Vector3 EndPos = StartPos + lineDir*((scale-1)*PointWith + PointWith/2); 
+				scale = Distance/PointWidth;		
+				Vector3 FirstPos = StartPos + lineDir*PointWidth/2;
+				Vector3 EndPos = StartPos + lineDir*((scale-1)*PointWidth + PointWidth/2); 
 				
 				for(int i = 0;i < scale;i++)
 				{
 					// When scale is 1 this divides by zero.
 					CreatePos = Vector3.Lerp(FirstPos,EndPos,i/(scale-1));
-					GameObject Cereat = Instantiate(LinePre,CreatePos,Quaternion.identity) as GameObject;
+					GameObject Dot = Instantiate(LinePre,CreatePos,Quaternion.identity) as GameObject;
 					Transform ParentPos = GameObject.FindGameObjectWithTag("Obj").transform;
-					Cereat.transform.parent = ParentPos; 
+					Dot.transform.parent = ParentPos; 
 				}
 				// Moving the start point forward keeps each frame's segment joined to the one
 				// before.

@@ -52,9 +52,9 @@ public class pow : MonoBehaviour {
 			coll.gameObject.GetComponent<enemyMovement> ().speed = 0;
 			coll.gameObject.GetComponent<Collider2D> ().enabled = false;
 
-			index_powwww1 (coll.gameObject);
+			index_pow (coll.gameObject);
 
-			// Zero means no pow variant has been assigned yet; index_powwww1 leaves it unset on
+			// Zero means no pow variant has been assigned yet; index_pow leaves it unset on
 			// the first hit, so variant 1 is used then.
 			if (coll.gameObject.GetComponent<Enemy> ().num_pow_enemy == 0) {
 				coll.gameObject.GetComponent<Enemy> ().num_pow_enemy = 1;
@@ -63,8 +63,8 @@ public class pow : MonoBehaviour {
 			GameObject pow_x	= coll.gameObject.transform.FindChild ("pow_xxx_" + coll.gameObject.GetComponent<Enemy>().num_pow_enemy).gameObject;
 			pow_x.SetActive (true);
 			// disable zom
-			GameObject zome_x = coll.gameObject.transform.FindChild ("zombie").gameObject;
-			zome_x.SetActive (false);
+			GameObject zom_x = coll.gameObject.transform.FindChild ("zombie").gameObject;
+			zom_x.SetActive (false);
 			// chay am thanh
 			index_sounds_die ();
 			GameObject sounds_die = GameObject.Find ("zombie_die_" + combo.num_sounds_die);
@@ -104,29 +104,29 @@ public class pow : MonoBehaviour {
 	numZom = 0;
 	}
 	// pow
-	 IEnumerator  delay_pow(GameObject abc,float times){
-		yield return new WaitForSeconds (times);
+	 IEnumerator  delay_pow(GameObject zombie,float time){
+		yield return new WaitForSeconds (time);
 		// disable
-		GameObject poww_x_index = abc.gameObject.transform.FindChild ("pow_xxx_" + abc.gameObject.GetComponent<Enemy>().num_pow_enemy).gameObject;
-		poww_x_index.SetActive (false);
-		GameObject zome_x_2 = abc.gameObject.transform.FindChild ("zombie").gameObject;
-		zome_x_2.SetActive (true);
+		GameObject pow_x = zombie.transform.FindChild ("pow_xxx_" + zombie.GetComponent<Enemy>().num_pow_enemy).gameObject;
+		pow_x.SetActive (false);
+		GameObject zom_x = zombie.transform.FindChild ("zombie").gameObject;
+		zom_x.SetActive (true);
 
 		if(checkRunAnimation==false){
 			// The collider is off since the hit, so the same zombie is not counted again while it
 			// plays its animation.
-			abc.gameObject.GetComponent<Collider2D>().enabled = false;
-			abc.gameObject.GetComponent<enemyMovement> ().enabled = false;
+			zombie.GetComponent<Collider2D>().enabled = false;
+			zombie.GetComponent<enemyMovement> ().enabled = false;
 
 			// random ani
 
 			int index = Random.Range (0, 2);
 			switch (index) {
 			case 0:
-				abc.transform.FindChild ("zombie").GetComponent<Animator> ().Play ("zom1_pow");
+				zombie.transform.FindChild ("zombie").GetComponent<Animator> ().Play ("zom1_pow");
 				break;
 			case 1:
-				abc.transform.FindChild ("zombie").GetComponent<Animator> ().Play ("zom1_pow_2");
+				zombie.transform.FindChild ("zombie").GetComponent<Animator> ().Play ("zom1_pow_2");
 				break;
 			}
 			checkRunAnimation = true;
@@ -135,14 +135,14 @@ public class pow : MonoBehaviour {
 		// inside one call.
 		checkRunAnimation = false;
 		// destory zom
-		StartCoroutine(delay_disable_zom(abc.gameObject));
+		StartCoroutine(delay_disable_zom(zombie));
 	}
-	IEnumerator  delay_disable_zom(GameObject abc){
+	IEnumerator  delay_disable_zom(GameObject zombie){
 		yield return new WaitForSeconds (1f);
-		Destroy (abc.gameObject);
+		Destroy (zombie);
 	}
 	// index pow
-	void index_powwww1(GameObject abc){
+	void index_pow(GameObject zombie){
 		if (combo.num_pow == 0) {
 			combo.num_pow = Random.Range (1, 4);
 		} else {
@@ -150,7 +150,7 @@ public class pow : MonoBehaviour {
 			if (combo.num_pow > 3) {
 				combo.num_pow = 1;
 			}
-			abc.GetComponent<Enemy> ().num_pow_enemy = combo.num_pow;
+			zombie.GetComponent<Enemy> ().num_pow_enemy = combo.num_pow;
 		}
 	}
 

@@ -33,8 +33,8 @@ public class pow_effect : MonoBehaviour {
 	void Update () 
 	{
 	}
-	IEnumerator  checkRandom(float timeee){
-		yield return new WaitForSeconds (timeee);
+	IEnumerator  checkRandom(float time){
+		yield return new WaitForSeconds (time);
 
 		// Range(1,8) gives 1..7, matching children p_1..p_7 and vl_1..vl_7.
 		int index_rd = Random.Range (1,8);
@@ -53,25 +53,24 @@ public class pow_effect : MonoBehaviour {
 
 		show_sp (index_rd);
 	}
-	void show_sp(int abc){
+	void show_sp(int index){
 		lighttt_final.GetComponent<Light> ().enabled = true;
-		GameObject go = GameObject.Find ("p_" + abc);
-		StartCoroutine (disable (abc,0.5f));
+		StartCoroutine (disable (index,0.5f));
 	}
-	IEnumerator  disable(int abc,float time){
+	IEnumerator  disable(int index,float time){
 		yield return new WaitForSeconds (time);
 		lighttt_final.GetComponent<Light> ().enabled = false;
-		GameObject go = GameObject.Find ("p_" + abc);
+		GameObject go = GameObject.Find ("p_" + index);
 		go.transform.localScale = new Vector3 (0f,0f,0f);
 
 		// Seconds until the next random pow; 1 to 3, since the upper bound is exclusive.
 		int time_return = Random.Range (1,4);
 		StartCoroutine (checkRandom(time_return));
-		abc = 0;
 	}
 
-	IEnumerator  nhay_double(float timesss){
-		yield return new WaitForSeconds (timesss);
+
+	IEnumerator  nhay_double(float time){
+		yield return new WaitForSeconds (time);
 		lighttt_final.GetComponent<Light> ().enabled = true;
 		Invoke ("disable_nhay_double",0.1f);
 	}
