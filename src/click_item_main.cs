@@ -36,10 +36,10 @@ public class click_item_main : MonoBehaviour
 
     }
 
-    IEnumerator disable_bomb(GameObject abc)
+    IEnumerator disable_bomb(GameObject bomb)
     {
         yield return new WaitForSeconds(1f);
-        Destroy(abc);
+        Destroy(bomb);
     }
 
     void OnMouseDown()
@@ -100,10 +100,10 @@ public class click_item_main : MonoBehaviour
                     click_meat.GetComponent<AudioSource>().Pause();
                 }
 
-                GameObject fef = GameObject.Find("box_meat");
+                GameObject box_meat = GameObject.Find("box_meat");
                 // Enabling the bait's collider lets item_meat's trigger catch enemies;
                 // disable_meat turns it off again after three seconds.
-                fef.GetComponent<Collider2D>().enabled = true;
+                box_meat.GetComponent<Collider2D>().enabled = true;
 
                 if (pauseGame == false)
                 {
@@ -130,19 +130,20 @@ public class click_item_main : MonoBehaviour
             show_bomb.index_bomb--;
             if (show_bomb.index_bomb >= 0)
             {
-                GameObject effectt = Instantiate(pre, Vector3.zero, Quaternion.identity) as GameObject;
-                Destroy(effectt, 1f);
+                GameObject effect = Instantiate(pre, Vector3.zero, Quaternion.identity) as GameObject;
+                Destroy(effect, 1f);
                 // Only enemies whose sprite is currently rendered are destroyed, so off-screen
                 // enemies survive the bomb. A dying zombie has its collider off and was counted
                 // already.
-                GameObject[] abc = GameObject.FindGameObjectsWithTag("enemy");
+                GameObject[] enemies = GameObject.FindGameObjectsWithTag("enemy");
 
-                foreach (GameObject item in abc)
+                foreach (GameObject item in enemies)
                 {
                     if (item.GetComponent<SpriteRenderer>().isVisible == true && item.GetComponent<Collider2D>().enabled)
                     {
                         numZomVisible++;
-                        Destroy(item.gameObject);
+                        Destroy(item);
+
                     }
                 }
                 // check_click_zom.numKill counts every enemy cleared so far; the checks below compare

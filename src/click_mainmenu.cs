@@ -33,16 +33,16 @@ public class click_mainmenu : MonoBehaviour
         {
             // Slides the menu buttons and background off screen over 2 s; the Animator is turned
             // off first so it cannot fight the iTween move.
-            GameObject ee = GameObject.Find("btn");
-            iTween.MoveTo(ee, new Vector2(0, -7), 2f);
+            GameObject btn = GameObject.Find("btn");
+            iTween.MoveTo(btn, new Vector2(0, -7), 2f);
 
-            GameObject abc = GameObject.Find("btnn");
-            iTween.MoveTo(abc, new Vector2(-4f, -7f), 2f);
-            abc.transform.localScale = new Vector2(0f, 0f);
+            GameObject btnn = GameObject.Find("btnn");
+            iTween.MoveTo(btnn, new Vector2(-4f, -7f), 2f);
+            btnn.transform.localScale = new Vector2(0f, 0f);
 
-            GameObject gg = GameObject.Find("bgg");
-            gg.GetComponent<Animator>().enabled = false;
-            iTween.MoveTo(gg, new Vector2(-0.8f, 10), 2f);
+            GameObject bgg = GameObject.Find("bgg");
+            bgg.GetComponent<Animator>().enabled = false;
+            iTween.MoveTo(bgg, new Vector2(-0.8f, 10), 2f);
 
             // The help panel starts moving in 0.5 s into the 2 s slide-out, so the two movements
             // overlap.
@@ -57,8 +57,9 @@ public class click_mainmenu : MonoBehaviour
 
     void delay_help()
     {
-        GameObject dd = GameObject.Find("help");
-        iTween.MoveTo(dd, new Vector2(0f, -0.5f), 2f);
+        GameObject help = GameObject.Find("help");
+        iTween.MoveTo(help, new Vector2(0f, -0.5f), 2f);
+
     }
 
   

@@ -93,15 +93,15 @@ public class click_shop : MonoBehaviour {
 		// Writes only when the save file already exists; nothing is created here.
 		string path = Application.persistentDataPath + "/save_info.xml";
 		if (File.Exists (path)) {
-			XmlDocument dOcument = new XmlDocument ();
+			XmlDocument document = new XmlDocument ();
 			// No resolver, so external entities and DTDs in the file are not fetched.
-			dOcument.XmlResolver = null;
-			dOcument.Load (path);
+			document.XmlResolver = null;
+			document.Load (path);
 			// Every matching node is overwritten with the same values; point lives under
 			// info/step.
-			XmlNodeList node_gt_gtb = dOcument.SelectNodes ("//info/item");
-			XmlNodeList node_point = dOcument.SelectNodes ("//info/step");
-			foreach (XmlNode currentNode in node_gt_gtb) {
+			XmlNodeList node_item = document.SelectNodes ("//info/item");
+			XmlNodeList node_point = document.SelectNodes ("//info/step");
+			foreach (XmlNode currentNode in node_item) {
 				currentNode ["meat"].InnerText = show_meat.index_meat.ToString ();
 				currentNode ["power"].InnerText = show_power.index_power.ToString ();
 				currentNode ["bomb"].InnerText = show_bomb.index_bomb.ToString ();
@@ -109,7 +109,7 @@ public class click_shop : MonoBehaviour {
 			foreach (XmlNode currentNode in node_point) {
 				currentNode ["point"].InnerText = pointt.filePoint.ToString ();
 			}
-			dOcument.Save (path);
+			document.Save (path);
 		}
 	}
 }

@@ -49,38 +49,38 @@ public class config_auto : MonoBehaviour {
         yield return new WaitForSeconds(time);
 
         string name_pos = "pos_" + random_num_Position;
-        GameObject pre_Pos = GameObject.Find(name_pos.ToString());
+        GameObject pre_Pos = GameObject.Find(name_pos);
 
-        GameObject abc = Instantiate(arr_go[random_num_zombie].gameObject, new Vector2(pre_Pos.transform.position.x, pre_Pos.transform.position.y), Quaternion.identity)
+        GameObject zombie = Instantiate(arr_go[random_num_zombie].gameObject, new Vector2(pre_Pos.transform.position.x, pre_Pos.transform.position.y), Quaternion.identity)
             as GameObject;
 
-        abc.GetComponent<enemyMovement>().speed = speed_move;
+        zombie.GetComponent<enemyMovement>().speed = speed_move;
 
 
         //non_girl
         if (random_num_zombie == 0 || random_num_zombie == 2 || random_num_zombie == 5 || random_num_zombie == 6
            || random_num_zombie == 7)
         {
-            abc.name = "zom";
+            zombie.name = "zom";
         }
 
         //yellow_man
         if(random_num_zombie == 1)
         {
-            abc.name = "zom_yellow";
+            zombie.name = "zom_yellow";
         }
 
         //pink_girl
         if(random_num_zombie ==3)
         {
-            abc.name = "zom_pink";
+            zombie.name = "zom_pink";
         }
 
 
         //guy_xanh
         if(random_num_zombie ==4)
         {
-            abc.name = "zom_xanh";
+            zombie.name = "zom_xanh";
         }
 
         random_num_Position = 0;

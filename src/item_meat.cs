@@ -65,7 +65,7 @@ public class item_meat : MonoBehaviour
         }
     }
 
-    public IEnumerator delayBool(GameObject abc)
+    public IEnumerator delayBool(GameObject zombie)
     {
         yield return new WaitForSeconds(4f);
 
@@ -75,21 +75,21 @@ public class item_meat : MonoBehaviour
         {
             // The enemy may have been destroyed, for example by a bomb, while the wait was
             // running.
-            if (abc != null)
+            if (zombie != null)
             {
-                abc.GetComponent<enemyMovement>().delayBool();
-                if (abc.GetComponent<AudioSource>().isPlaying == true)
+                zombie.GetComponent<enemyMovement>().delayBool();
+                if (zombie.GetComponent<AudioSource>().isPlaying == true)
                 {
-                   abc.GetComponent<AudioSource>().enabled = false;
+                   zombie.GetComponent<AudioSource>().enabled = false;
                 }
-                abc.gameObject.transform.FindChild("zombie").transform.FindChild("mt").transform.localScale = new Vector2(0f, 0f);
+                zombie.transform.FindChild("zombie").transform.FindChild("mt").transform.localScale = new Vector2(0f, 0f);
             }
         }
         else
         {
-            if (abc != null)
+            if (zombie != null)
             {
-                StartCoroutine(delayBool(abc.gameObject));
+                StartCoroutine(delayBool(zombie));
             }
         }
     }

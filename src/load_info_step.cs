@@ -9,13 +9,13 @@ public class load_info_step : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		loaddd ();
+		load ();
 	}
 	
 	// Update is called once per frame
 	void Update () {
 	}
-	void loaddd(){
+	void load(){
 		// Levels below step are cleared: shown and clickable with their own sprite.
 		if (int.Parse (this.name) < write_Load.step) {
 			this.gameObject.transform.localScale = new Vector2 (1f, 1f);

@@ -36,21 +36,21 @@ public class random_pos_light : MonoBehaviour {
 			my_list.RemoveAt(rd_index);
 		}
 		string target_0 = "target_" + my_arr[0];
-		GameObject light_tagert_0 = GameObject.Find(target_0.ToString());
+		GameObject light_target_0 = GameObject.Find(target_0);
 		// The world position of the target is written into localPosition, which only lines up if
 		// the lights have no offset parent.
-		light_0.transform.localPosition = new Vector3(light_tagert_0.transform.position.x,
-		                                              light_tagert_0.transform.position.y,
+		light_0.transform.localPosition = new Vector3(light_target_0.transform.position.x,
+		                                              light_target_0.transform.position.y,
 		                                              -3.81f);
 		string target_1 = "target_" + my_arr[1];
-		GameObject light_tagert_1 = GameObject.Find(target_1.ToString());
-		light_1.transform.localPosition = new Vector3(light_tagert_1.transform.position.x,
-		                                              light_tagert_1.transform.position.y,
+		GameObject light_target_1 = GameObject.Find(target_1);
+		light_1.transform.localPosition = new Vector3(light_target_1.transform.position.x,
+		                                              light_target_1.transform.position.y,
 		                                              -3.81f);
 		string target_2 = "target_" + my_arr[2];
-		GameObject light_tagert_2 = GameObject.Find(target_2.ToString());
-		light_2.transform.localPosition = new Vector3(light_tagert_2.transform.position.x,
-		                                              light_tagert_2.transform.position.y,
+		GameObject light_target_2 = GameObject.Find(target_2);
+		light_2.transform.localPosition = new Vector3(light_target_2.transform.position.x,
+		                                              light_target_2.transform.position.y,
 		                                              -3.81f);
 	}
 }

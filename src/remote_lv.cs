@@ -9,9 +9,9 @@ public class remote_lv : MonoBehaviour {
 	public bool checkRun;
 	// Use this for initialization
 	void Start () {
-		loadd ();
+		load ();
 		if (checkRun == false) {
-			iTween.MoveTo (GameObject.Find ("bgg").gameObject, new Vector2 (0f, -0.7f), 1.5f);
+			iTween.MoveTo (GameObject.Find ("bgg"), new Vector2 (0f, -0.7f), 1.5f);
 			checkRun = false;
 		}
 	}
@@ -20,7 +20,7 @@ public class remote_lv : MonoBehaviour {
 	void Update () {
 	}
 
-	void loadd(){
+	void load(){
 		// Opens the page holding the current step, e.g. step 45 gives 44/20 = 2, so "lv_3" is
 		// shown and currentPage is 3; step 20 stays on "lv_1".
 		x = (write_Load.step - 1) / 20;

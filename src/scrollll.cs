@@ -33,20 +33,21 @@ public class scrollll : MonoBehaviour
 
         // The ratio is clamped to 0..1; for example, 5 of 20 puts the marker a quarter of the way
         // along the sprite's width.
-        float  abc = (float)numScroll / (float)config.numZom_start;
+        float  ratio = (float)numScroll / config.numZom_start;
 
-        if (abc < 0)
+        if (ratio < 0)
         {
-            abc = 0;
+            ratio = 0;
         }
 
-        if(abc > 1)
+        if(ratio > 1)
         {
-            abc = 1;
+            ratio = 1;
         }
         
-        GameObject tf = GameObject.Find("leuleu");
-        tf.transform.localPosition = new Vector2(scroll_width.GetComponent<SpriteRenderer>().sprite.bounds.size.x * abc, 0);
+        GameObject leuleu = GameObject.Find("leuleu");
+        leuleu.transform.localPosition = new Vector2(scroll_width.GetComponent<SpriteRenderer>().sprite.bounds.size.x * ratio, 0);
+
                
     }
    

@@ -83,7 +83,7 @@ public class show_meat : MonoBehaviour
 				}
 		} else if (index_meat < 100) {
 				// Example: 47 gives num1 = 4 and num2 = 7.
-				num1 = (int)(index_meat / 10);
+				num1 = index_meat / 10;
 				num2 = index_meat % 10;
 				num_point_1.transform.localScale = new Vector2 (1, 1);
 				num_point_2.transform.localScale = new Vector2 (1, 1);

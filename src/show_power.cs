@@ -76,7 +76,7 @@ public class show_power : MonoBehaviour
 				}
 		} else if (index_power < 100) {
 				// Example: 23 gives num1 = 2 and num2 = 3.
-				num1 = (int)(index_power / 10);
+				num1 = index_power / 10;
 				num2 = index_power % 10;
 				num_point_1.transform.localScale = new Vector2 (1, 1);
 				num_point_2.transform.localScale = new Vector2 (1, 1);

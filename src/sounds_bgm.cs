@@ -34,9 +34,9 @@ public class sounds_bgm : MonoBehaviour {
 		if (!mute_music.clickMusic) {
 			// Six tracks are cycled by level, so level 7 plays bgm_1, as 7 % 6 = 1.
 			chuych=index_scene_config%6;
-			GameObject vvv=GameObject.Find("bgm_"+chuych);
+			GameObject bgm=GameObject.Find("bgm_"+chuych);
 			// Throws if no object named bgm_0 to bgm_5 exists for the computed index.
-			vvv.GetComponent<AudioSource>().enabled=true;
+			bgm.GetComponent<AudioSource>().enabled=true;
 		}
 	}
 }

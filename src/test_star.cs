@@ -17,7 +17,7 @@ public class test_star : MonoBehaviour {
 		star_1 = GameObject.Find ("star_1");
 		star_2 = GameObject.Find ("star_2");
 		star_3 = GameObject.Find ("star_3");
-		checkk ();
+		check ();
 	}
 	
 	// Update is called once per frame
@@ -45,8 +45,8 @@ public class test_star : MonoBehaviour {
 	/// </summary>
 	IEnumerator scale_pos (int x,float time) {
 		yield return new WaitForSeconds(time);
-		GameObject chucyh=GameObject.Find ("s_"+x);
-		iTween.ScaleTo (chucyh, new Vector3 (1, 1, 1), 0.2f);
+		GameObject star=GameObject.Find ("s_"+x);
+		iTween.ScaleTo (star, new Vector3 (1, 1, 1), 0.2f);
 		StartCoroutine (scale_pos (x,1.5f));
 	}
 	void pos_2(){
@@ -71,7 +71,7 @@ public class test_star : MonoBehaviour {
 			star_3.GetComponent<AudioSource> ().Pause ();
 		}
 	}
-	void checkk(){
+	void check(){
 		// Values other than 1 to 3 show no stars and never enable btn_next.
 		switch(indexxxxx){
 		case 1:

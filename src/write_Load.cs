@@ -68,10 +68,8 @@ public class write_Load : MonoBehaviour {
 		if(File.Exists(file_path)){
 			xmlDoc.Load(file_path);
 		}
-		XmlNodeList step = null;
-		XmlNodeList item = null;
-		step = xmlDoc.GetElementsByTagName ("step");
-		item = xmlDoc.GetElementsByTagName ("item");
+		XmlNodeList step = xmlDoc.GetElementsByTagName ("step");
+		XmlNodeList item = xmlDoc.GetElementsByTagName ("item");
 		// If the file holds several step elements, the last one wins.
 		foreach(XmlNode node in step){
 			string s_lv = node["lv"].InnerText;
@@ -93,14 +91,14 @@ public class write_Load : MonoBehaviour {
 				arr_score[i] = score_[i];
 			}
 		}
-		// The "bomb" value goes into show_bomb even though the local variable is named s_time.
 		foreach(XmlNode node in item){
 			string s_meat= node["meat"].InnerText;
 			string s_pow = node["power"].InnerText;
-			string s_time = node["bomb"].InnerText;
+			string s_bomb = node["bomb"].InnerText;
 			show_meat.index_meat = int.Parse(s_meat);
 			show_power.index_power = int.Parse(s_pow);
-			show_bomb.index_bomb = int.Parse(s_time);
+			show_bomb.index_bomb = int.Parse(s_bomb);
+
 		}
 	}
 }

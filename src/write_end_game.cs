@@ -27,8 +27,8 @@ public class write_end_game : MonoBehaviour {
 
 			XmlNodeList item = xmlDoc.SelectNodes("//info/step");
 			foreach(XmlNode node in item){
-				node["score"].InnerText = score.ToString();
-				node["point"].InnerText = point.ToString();
+				node["score"].InnerText = score;
+				node["point"].InnerText = point;
 			}
 			xmlDoc.Save(file_path);
 		}
@@ -44,7 +44,7 @@ public class write_end_game : MonoBehaviour {
 			
 			XmlNodeList item = xmlDoc.SelectNodes("//info/step");
 			foreach(XmlNode node in item){
-				node["point"].InnerText = point.ToString();
+				node["point"].InnerText = point;
 			}
 			xmlDoc.Save(file_path);
 		}
@@ -60,14 +60,14 @@ public class write_end_game : MonoBehaviour {
 			XmlNodeList item = xmlDoc.SelectNodes("//info/item");
 			XmlNodeList level_s = xmlDoc.SelectNodes("//info/step");
 			foreach(XmlNode node in item){
-				node["meat"].InnerText = meat.ToString();
-				node["power"].InnerText = power.ToString();
-				node["bomb"].InnerText = bomb.ToString();
+				node["meat"].InnerText = meat;
+				node["power"].InnerText = power;
+				node["bomb"].InnerText = bomb;
 			}
 			foreach(XmlNode node in level_s){
-				node["point"].InnerText = point.ToString();
-				node["score"].InnerText = score.ToString();
-				node["star"].InnerText = star.ToString();
+				node["point"].InnerText = point;
+				node["score"].InnerText = score;
+				node["star"].InnerText = star;
 				node["lv"].InnerText = level.ToString();
 			}
 			xmlDoc.Save(file_path);
