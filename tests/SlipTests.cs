@@ -1,8 +1,23 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
 public class SlipTests
 {
+	[Fact]
+	public void The_player_starts_at_the_scene_its_command_line_names ()
+	{
+		using (Play g = new Play ("menu")) {
+			TextReader input = Console.In;
+			Console.SetIn (new StringReader ("quit\n"));
+			try { Program.Main (new[] { "test" }); }
+			finally { Console.SetIn (input); }
+			Assert.Equal ("test", Application.loadedLevelName);
+		}
+	}
+
+
 	[Fact]
 	public void Tap_handler_level_end_from_level_6_on_finds_its_music ()
 	{
