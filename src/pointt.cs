@@ -57,9 +57,9 @@ public class pointt : MonoBehaviour {
 		}
 	}
 	public void showSprite(){
-		Sprite[] Bg = Resources.LoadAll<Sprite>("n_2");
-		num_point_1.GetComponent<SpriteRenderer>().sprite = Bg [num1];
-		num_point_2.GetComponent<SpriteRenderer>().sprite = Bg [num2];
-		num_point_3.GetComponent<SpriteRenderer>().sprite = Bg [num3];
+		Sprite[] sprite = Resources.LoadAll<Sprite>("n_2");
+		num_point_1.GetComponent<SpriteRenderer>().sprite = sprite [num1];
+		num_point_2.GetComponent<SpriteRenderer>().sprite = sprite [num2];
+		num_point_3.GetComponent<SpriteRenderer>().sprite = sprite [num3];
 	}
 }

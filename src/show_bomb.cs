@@ -114,13 +114,13 @@ public class show_bomb : MonoBehaviour {
 
 	public void showSprite(){
        
-		Sprite[] Bg = Resources.LoadAll<Sprite>("n_2");
-		num_point_1.GetComponent<SpriteRenderer>().sprite = Bg [num1];
-		num_point_2.GetComponent<SpriteRenderer>().sprite = Bg [num2];
+		Sprite[] sprite = Resources.LoadAll<Sprite>("n_2");
+		num_point_1.GetComponent<SpriteRenderer>().sprite = sprite [num1];
+		num_point_2.GetComponent<SpriteRenderer>().sprite = sprite [num2];
 
 		if (Application.loadedLevelName.Equals ("main")) {
-			num_point_1_1.GetComponent<SpriteRenderer> ().sprite = Bg [num1];
-			num_point_2_2.GetComponent<SpriteRenderer> ().sprite = Bg [num2];
+			num_point_1_1.GetComponent<SpriteRenderer> ().sprite = sprite [num1];
+			num_point_2_2.GetComponent<SpriteRenderer> ().sprite = sprite [num2];
 		}
 	}
 }
