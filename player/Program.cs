@@ -14,8 +14,7 @@ public static class Program
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		int data = Array.IndexOf (args, "--data");
 		if (data >= 0) Application.persistentDataPath = args[data + 1];
-		string scene = args.Where ((a, i) => !a.StartsWith ("--") && (data < 0 || i != data + 1))
-.FirstOrDefault () ?? "menu";
+		string scene = args.Where ((a, i) => !a.StartsWith ("--") && (data < 0 || i != data + 1)).FirstOrDefault () ?? "menu";
 		Scenes.Start (scene);
 		Console.WriteLine ("scene " + Application.loadedLevelName + " (commands: tap NAME, down X Y, move X Y, up, wait S, show NAME, list [TAG], quit)");
 		string line;

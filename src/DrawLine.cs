@@ -19,7 +19,6 @@ public class DrawLine : MonoBehaviour
 		{
 				check_click_zom_go = GameObject.Find ("check_click_zom");
 
-
 				splash = GameObject.Find ("splash");
 
 				chem_trung_zom = GameObject.Find ("chem_trung_zombie");

@@ -80,7 +80,6 @@ public class check_click_zom : MonoBehaviour {
 		Enemy_zombie.transform.localScale = new Vector2(0, 0);
 		iTween.MoveTo(bg_gameover,new Vector2(0,0),1.5f);
 		write_end_game.GetComponent<write_end_game>().write_pointt(pointt.filePoint.ToString());
-
 	}
 
 	public void check_finall()

@@ -143,7 +143,6 @@ public class click_item_main : MonoBehaviour
                     {
                         numZomVisible++;
                         Destroy(item);
-
                     }
                 }
                 // check_click_zom.numKill counts every enemy cleared so far; the checks below compare

@@ -59,7 +59,6 @@ public class click_mainmenu : MonoBehaviour
     {
         GameObject help = GameObject.Find("help");
         iTween.MoveTo(help, new Vector2(0f, -0.5f), 2f);
-
     }
 
   

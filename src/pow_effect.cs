@@ -68,7 +68,6 @@ public class pow_effect : MonoBehaviour {
 		StartCoroutine (checkRandom(time_return));
 	}
 
-
 	IEnumerator  nhay_double(float time){
 		yield return new WaitForSeconds (time);
 		lighttt_final.GetComponent<Light> ().enabled = true;

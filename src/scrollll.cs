@@ -47,7 +47,6 @@ public class scrollll : MonoBehaviour
         
         GameObject leuleu = GameObject.Find("leuleu");
         leuleu.transform.localPosition = new Vector2(scroll_width.GetComponent<SpriteRenderer>().sprite.bounds.size.x * ratio, 0);
-
                
     }
    

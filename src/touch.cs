@@ -423,6 +423,5 @@ public class touch : MonoBehaviour {
 		int index_bgm=config_go.GetComponent<config>().index_scene_config%6;
 		GameObject bgm=GameObject.Find("Music_bg").transform.FindChild("bgm_"+index_bgm).gameObject;
 		bgm.GetComponent<AudioSource>().enabled=false;
-
 	}
 }

@@ -98,7 +98,6 @@ public class write_Load : MonoBehaviour {
 			show_meat.index_meat = int.Parse(s_meat);
 			show_power.index_power = int.Parse(s_pow);
 			show_bomb.index_bomb = int.Parse(s_bomb);
-
 		}
 	}
 }

@@ -17,7 +17,6 @@ public class SlipTests
 		}
 	}
 
-
 	[Fact]
 	public void Tap_handler_level_end_from_level_6_on_finds_its_music ()
 	{
